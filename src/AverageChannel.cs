@@ -30,7 +30,7 @@ public class AverageChannel : IteratorBase {
 	  }
 	}
 
-  public AverageChannel(TimeTagger tagger, int input_channel, int[] combined_channels) : this(TTPINVOKE.new_AverageChannel(TimeTagger.getCPtr(tagger), input_channel, IntVector.getCPtr(combined_channels)), true) {
+  public AverageChannel(TimeTagger tagger, int input_channel, int[] combined_channels) : this(TTPINVOKE.new_AverageChannel(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), input_channel, IntVector.getCPtr(combined_channels)), true) {
     // A native error raised during construction surfaces here as an exception.
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }

@@ -6,16 +6,7 @@ namespace ElriVik.TimeTagger {
 /// Wrapper around a native correlation object. The base class gets the upcast pointer, and this
 /// class keeps the derived one; both refer to the same native instance.
 /// </summary>
-public class CorrelationPairs : IteratorBase {
-  private HandleRef swigCPtr;
-
-  internal CorrelationPairs(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.CorrelationPairs_SWIGUpcast(cPtr), cMemoryOwn) {
-    swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  internal static HandleRef getCPtr(CorrelationPairs obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
+public partial class CorrelationPairs : IteratorBase {
 
   /// <summary>
   /// Passes ownership to the caller. The flag is cleared before Dispose, so Dispose drops the
@@ -57,20 +48,6 @@ public class CorrelationPairs : IteratorBase {
   /// </summary>
   public CorrelationPairs(TimeTaggerBase tagger, int[] channels, long binwidth, int n_bins) : this(TTPINVOKE.new_CorrelationPairs__SWIG_0(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)channels), binwidth, n_bins), true) {
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public CorrelationPairs(TimeTaggerBase tagger, int[] channels, long binwidth) : this(TTPINVOKE.new_CorrelationPairs__SWIG_1(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)channels), binwidth), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public CorrelationPairs(TimeTaggerBase tagger, int[] channels) : this(TTPINVOKE.new_CorrelationPairs__SWIG_2(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)channels)), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public CorrelationPairsData getDataObject() {
-    CorrelationPairsData ret = new CorrelationPairsData(TTPINVOKE.CorrelationPairs_getDataObject(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
   }
 
   /// <summary>

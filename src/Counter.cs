@@ -6,7 +6,7 @@ namespace ElriVik.TimeTagger {
 /// Wrapper around a native counter. It shares one native instance with IteratorBase through the
 /// upcast pointer passed to the base constructor.
 /// </summary>
-public class Counter : IteratorBase {
+public partial class Counter : IteratorBase {
   private HandleRef swigCPtr;
 
   internal Counter(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.Counter_SWIGUpcast(cPtr), cMemoryOwn) {
@@ -67,40 +67,12 @@ public class Counter : IteratorBase {
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public long[] getIndex() {
-    LongLongArray1 tmp = new LongLongArray1(TTPINVOKE.Counter_getIndex(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    long[] ret = new long[tmp.getSize(0)];
-    unsafe { fixed (long* p = ret) tmp.get((IntPtr)p); }; tmp.Dispose();
-    return ret;
-  }
-
-  /// <summary>
-  /// Totals are unsigned 64-bit values, copied out before the native buffer is freed.
-  /// </summary>
-  public ulong[] getDataTotalCounts() {
-    ULongLongArray1 tmp = new ULongLongArray1(TTPINVOKE.Counter_getDataTotalCounts(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    ulong[] ret = new ulong[tmp.getSize(0)];
-    unsafe { fixed (ulong* p = ret) tmp.get((IntPtr)p); }; tmp.Dispose();
-    return ret;
-  }
-
   /// <summary>
   /// remove is forwarded unchanged. The returned CounterData owns its native memory and should be
   /// disposed.
   /// </summary>
   public CounterData getDataObject(bool remove) {
     CounterData ret = new CounterData(TTPINVOKE.Counter_getDataObject__SWIG_0(swigCPtr, remove), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  /// <summary>
-  /// Leaves the remove choice to the native default.
-  /// </summary>
-  public CounterData getDataObject() {
-    CounterData ret = new CounterData(TTPINVOKE.Counter_getDataObject__SWIG_1(swigCPtr), true);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

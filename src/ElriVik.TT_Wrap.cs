@@ -14,7 +14,7 @@ namespace ElriVik.TimeTagger {
 /// Combiner measurement wrapper. Besides the pointer given to its base, it keeps its own handle to
 /// the native object, and every getter here reads through that handle.
 /// </summary>
-public class Combiner : IteratorBase {
+public partial class Combiner : IteratorBase {
   /// <summary>
   /// Handle to the native Combiner, separate from the upcast pointer the base receives. Dispose
   /// sets it to zero, and any later getter then passes a zero handle to native code.
@@ -123,15 +123,6 @@ public class Combiner : IteratorBase {
       tmp.get(new global::System.IntPtr(pvalue));
     }
     tmp.Dispose();
-    return ret;
-  }
-
-  /// <summary>
-  /// Returns a plain int straight from native code, so there is no temporary object to dispose.
-  /// </summary>
-  public int getChannel() {
-    int ret = TTPINVOKE.Combiner_getChannel(swigCPtr);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -387,7 +378,7 @@ public class Correlation : IteratorBase {
 /// Correlation over a list of channels. Its data comes back as a separate owned object rather than
 /// as a managed array.
 /// </summary>
-public class CorrelationPairs : IteratorBase {
+public partial class CorrelationPairs : IteratorBase {
   private HandleRef swigCPtr;
 
   internal CorrelationPairs(global::System.IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.CorrelationPairs_SWIGUpcast(cPtr), cMemoryOwn) {
@@ -396,39 +387,6 @@ public class CorrelationPairs : IteratorBase {
 
   internal static HandleRef getCPtr(CorrelationPairs obj) {
     return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  internal static HandleRef swigRelease(CorrelationPairs obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new global::System.ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, global::System.IntPtr.Zero);
-    }
-  }
-
-  protected override void Dispose(bool disposing) {
-    lock(this) {
-      if(swigCPtr.Handle != global::System.IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_CorrelationPairs(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
-      }
-      base.Dispose(disposing);
-    }
-  }
-
-  /// <summary>
-  /// Overloads drop n_bins and then binwidth. Each form calls a separate native constructor.
-  /// </summary>
-  public CorrelationPairs(TimeTaggerBase tagger, int[] channels, long binwidth, int n_bins) : this(TTPINVOKE.new_CorrelationPairs__SWIG_0(tagger == null ? new HandleRef(null, global::System.IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)channels), binwidth, n_bins), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public CorrelationPairs(TimeTaggerBase tagger, int[] channels, long binwidth) : this(TTPINVOKE.new_CorrelationPairs__SWIG_1(tagger == null ? new HandleRef(null, global::System.IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)channels), binwidth), true) {
@@ -449,24 +407,13 @@ public class CorrelationPairs : IteratorBase {
     return ret;
   }
 
-  public unsafe long[] getIndex() {
-    LongLongArray1 tmp = new LongLongArray1(TTPINVOKE.CorrelationPairs_getIndex(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    long[] ret = new long[tmp.getSize(0)];
-    fixed (long *pvalue = ret) {
-      tmp.get(new global::System.IntPtr(pvalue));
-    }
-    tmp.Dispose();
-    return ret;
-  }
-
 }
 
 /// <summary>
 /// Plain IDisposable holder that does not derive from IteratorBase. It therefore tracks ownership
 /// itself and has its own finalizer.
 /// </summary>
-public class CorrelationPairsData : global::System.IDisposable {
+public partial class CorrelationPairsData : global::System.IDisposable {
   private HandleRef swigCPtr;
   /// <summary>
   /// True while Dispose must delete the native object. The constructor sets it, and Dispose or
@@ -660,57 +607,7 @@ public class CountBetweenMarkers : IteratorBase {
 /// Counter measurement over a set of channels. It returns an index, total counts and owned data
 /// objects.
 /// </summary>
-public class Counter : IteratorBase {
-  private HandleRef swigCPtr;
-
-  internal Counter(global::System.IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.Counter_SWIGUpcast(cPtr), cMemoryOwn) {
-    swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  internal static HandleRef getCPtr(Counter obj) {
-    return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  internal static HandleRef swigRelease(Counter obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new global::System.ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, global::System.IntPtr.Zero);
-    }
-  }
-
-  protected override void Dispose(bool disposing) {
-    lock(this) {
-      if(swigCPtr.Handle != global::System.IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_Counter(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
-      }
-      base.Dispose(disposing);
-    }
-  }
-
-  /// <summary>
-  /// Overloads drop n_values and then binwidth. Each form calls a separate native constructor.
-  /// </summary>
-  public Counter(TimeTaggerBase tagger, int[] channels, long binwidth, int n_values) : this(TTPINVOKE.new_Counter__SWIG_0(tagger == null ? new HandleRef(null, global::System.IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)channels), binwidth, n_values), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public Counter(TimeTaggerBase tagger, int[] channels, long binwidth) : this(TTPINVOKE.new_Counter__SWIG_1(tagger == null ? new HandleRef(null, global::System.IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)channels), binwidth), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public Counter(TimeTaggerBase tagger, int[] channels) : this(TTPINVOKE.new_Counter__SWIG_2(tagger == null ? new HandleRef(null, global::System.IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)channels)), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
+public partial class Counter : IteratorBase {
 
   public unsafe long[] getIndex() {
     LongLongArray1 tmp = new LongLongArray1(TTPINVOKE.Counter_getIndex(swigCPtr), true);
@@ -734,16 +631,6 @@ public class Counter : IteratorBase {
       tmp.get(new global::System.IntPtr(pvalue));
     }
     tmp.Dispose();
-    return ret;
-  }
-
-  /// <summary>
-  /// remove is passed to the native call unchanged. The returned CounterData owns its native
-  /// memory, so the caller must dispose it.
-  /// </summary>
-  public CounterData getDataObject(bool remove) {
-    CounterData ret = new CounterData(TTPINVOKE.Counter_getDataObject__SWIG_0(swigCPtr, remove), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

@@ -18,7 +18,7 @@ namespace ElriVik.TimeTagger {
 /// a fresh managed array on request; the returned arrays do not depend on this wrapper staying
 /// alive.
 /// </summary>
-public class PulsePerSecondData : IDisposable {
+public partial class PulsePerSecondData : IDisposable {
   /// <summary>
   /// The HandleRef pairs the native address with this wrapper so the garbage collector cannot
   /// finalize the wrapper while a native call is still using the address; IntPtr.Zero marks a
@@ -206,7 +206,7 @@ unsafe {
 /// Monitors a reference channel against a set of signal channels on a tagger and returns its
 /// accumulated results as PulsePerSecondData objects through getDataObject.
 /// </summary>
-public class PulsePerSecondMonitor : IteratorBase {
+public partial class PulsePerSecondMonitor : IteratorBase {
   private HandleRef swigCPtr;
 
   /// <summary>
@@ -304,91 +304,11 @@ public class PulsePerSecondMonitor : IteratorBase {
 /// native field directly, so values set here are visible to any native code holding the same
 /// object.
 /// </summary>
-public class ReferenceClockState : IDisposable {
-  private HandleRef swigCPtr;
+public partial class ReferenceClockState : IDisposable {
   protected bool swigCMemOwn;
-
-  internal ReferenceClockState(IntPtr cPtr, bool cMemoryOwn) {
-    swigCMemOwn = cMemoryOwn;
-    swigCPtr = new HandleRef(this, cPtr);
-  }
 
   internal static HandleRef getCPtr(ReferenceClockState obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  internal static HandleRef swigRelease(ReferenceClockState obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
-  }
-
-  ~ReferenceClockState() {
-    Dispose(false);
-  }
-
-  public void Dispose() {
-    Dispose(true);
-    GC.SuppressFinalize(this);
-  }
-
-  protected virtual void Dispose(bool disposing) {
-    lock(this) {
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_ReferenceClockState(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-    }
-  }
-
-  /// <summary>
-  /// Each property pair forwards to its own native getter and setter and checks for a pending
-  /// native error after both reads and writes; no value is stored on the managed side.
-  /// </summary>
-  public long clock_period { 
-    set {
-      TTPINVOKE.ReferenceClockState_clock_period_set(swigCPtr, value);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    } 
-    get {
-      long ret = TTPINVOKE.ReferenceClockState_clock_period_get(swigCPtr);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } 
-  }
-
-  public int clock_channel { 
-    set {
-      TTPINVOKE.ReferenceClockState_clock_channel_set(swigCPtr, value);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    } 
-    get {
-      int ret = TTPINVOKE.ReferenceClockState_clock_channel_get(swigCPtr);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } 
-  }
-
-  public int synchronization_channel { 
-    set {
-      TTPINVOKE.ReferenceClockState_synchronization_channel_set(swigCPtr, value);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    } 
-    get {
-      int ret = TTPINVOKE.ReferenceClockState_synchronization_channel_get(swigCPtr);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } 
   }
 
   public int ideal_clock_channel { 
@@ -398,30 +318,6 @@ public class ReferenceClockState : IDisposable {
     } 
     get {
       int ret = TTPINVOKE.ReferenceClockState_ideal_clock_channel_get(swigCPtr);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } 
-  }
-
-  public double averaging_periods { 
-    set {
-      TTPINVOKE.ReferenceClockState_averaging_periods_set(swigCPtr, value);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    } 
-    get {
-      double ret = TTPINVOKE.ReferenceClockState_averaging_periods_get(swigCPtr);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } 
-  }
-
-  public long synchronization_offset { 
-    set {
-      TTPINVOKE.ReferenceClockState_synchronization_offset_set(swigCPtr, value);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    } 
-    get {
-      long ret = TTPINVOKE.ReferenceClockState_synchronization_offset_get(swigCPtr);
       if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
@@ -438,54 +334,6 @@ public class ReferenceClockState : IDisposable {
     } 
     get {
       bool ret = TTPINVOKE.ReferenceClockState_enabled_get(swigCPtr);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } 
-  }
-
-  public int event_divider { 
-    set {
-      TTPINVOKE.ReferenceClockState_event_divider_set(swigCPtr, value);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    } 
-    get {
-      int ret = TTPINVOKE.ReferenceClockState_event_divider_get(swigCPtr);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } 
-  }
-
-  public bool is_locked { 
-    set {
-      TTPINVOKE.ReferenceClockState_is_locked_set(swigCPtr, value);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    } 
-    get {
-      bool ret = TTPINVOKE.ReferenceClockState_is_locked_get(swigCPtr);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } 
-  }
-
-  public bool is_synchronized { 
-    set {
-      TTPINVOKE.ReferenceClockState_is_synchronized_set(swigCPtr, value);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    } 
-    get {
-      bool ret = TTPINVOKE.ReferenceClockState_is_synchronized_get(swigCPtr);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } 
-  }
-
-  public uint error_counter { 
-    set {
-      TTPINVOKE.ReferenceClockState_error_counter_set(swigCPtr, value);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    } 
-    get {
-      uint ret = TTPINVOKE.ReferenceClockState_error_counter_get(swigCPtr);
       if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
@@ -515,18 +363,6 @@ public class ReferenceClockState : IDisposable {
     } 
   }
 
-  public double phase_error_estimation { 
-    set {
-      TTPINVOKE.ReferenceClockState_phase_error_estimation_set(swigCPtr, value);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    } 
-    get {
-      double ret = TTPINVOKE.ReferenceClockState_phase_error_estimation_get(swigCPtr);
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } 
-  }
-
   /// <summary>
   /// Creates a new native record owned by this wrapper; its initial field values come from native
   /// code.
@@ -540,8 +376,7 @@ public class ReferenceClockState : IDisposable {
 /// Measurement that ties a trigger channel to a set of sampled channels on a tagger; beyond
 /// construction and disposal, its calls are inherited from IteratorBase.
 /// </summary>
-public class Sampler : IteratorBase {
-  private HandleRef swigCPtr;
+public partial class Sampler : IteratorBase {
 
   /// <summary>
   /// Uses the same two-pointer layout as PulsePerSecondMonitor: the base holds the upcast pointer,
@@ -549,36 +384,6 @@ public class Sampler : IteratorBase {
   /// </summary>
   internal Sampler(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.Sampler_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  internal static HandleRef getCPtr(Sampler obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  internal static HandleRef swigRelease(Sampler obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
-  }
-
-  protected override void Dispose(bool disposing) {
-    lock(this) {
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_Sampler(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-      base.Dispose(disposing);
-    }
   }
 
   /// <summary>
@@ -594,58 +399,7 @@ public class Sampler : IteratorBase {
 /// Event scope that captures events from several channels around a trigger channel; getData returns
 /// the captured events, with one inner array per entry of the native outer vector.
 /// </summary>
-public class Scope : IteratorBase {
-  private HandleRef swigCPtr;
-
-  internal Scope(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.Scope_SWIGUpcast(cPtr), cMemoryOwn) {
-    swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  internal static HandleRef getCPtr(Scope obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  internal static HandleRef swigRelease(Scope obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
-  }
-
-  protected override void Dispose(bool disposing) {
-    lock(this) {
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_Scope(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-      base.Dispose(disposing);
-    }
-  }
-
-  /// <summary>
-  /// The fullest overload; the shorter ones below drop n_max_events, then n_traces, then
-  /// window_size, in that order, leaving each omitted value to native code.
-  /// </summary>
-  public Scope(TimeTaggerBase tagger, int[] event_channels, int trigger_channel, long window_size, int n_traces, int n_max_events) : this(TTPINVOKE.new_Scope__SWIG_0(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)event_channels), trigger_channel, window_size, n_traces, n_max_events), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public Scope(TimeTaggerBase tagger, int[] event_channels, int trigger_channel, long window_size, int n_traces) : this(TTPINVOKE.new_Scope__SWIG_1(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)event_channels), trigger_channel, window_size, n_traces), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public Scope(TimeTaggerBase tagger, int[] event_channels, int trigger_channel, long window_size) : this(TTPINVOKE.new_Scope__SWIG_2(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)event_channels), trigger_channel, window_size), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
+public partial class Scope : IteratorBase {
 
   /// <summary>
   /// The shortest overload, which passes only the tagger, the event channels and the trigger
@@ -699,52 +453,7 @@ public class Scope : IteratorBase {
 /// Internal wrapper for a native array of short integers; callers size a buffer with getSize or
 /// getLength, pin it, and pass it to get, which copies the elements.
 /// </summary>
-class ShortArray1 : IDisposable {
-  private HandleRef swigCPtr;
-  protected bool swigCMemOwn;
-
-  internal ShortArray1(IntPtr cPtr, bool cMemoryOwn) {
-    swigCMemOwn = cMemoryOwn;
-    swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  internal static HandleRef getCPtr(ShortArray1 obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  internal static HandleRef swigRelease(ShortArray1 obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
-  }
-
-  ~ShortArray1() {
-    Dispose(false);
-  }
-
-  public void Dispose() {
-    Dispose(true);
-    GC.SuppressFinalize(this);
-  }
-
-  protected virtual void Dispose(bool disposing) {
-    lock(this) {
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_ShortArray1(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-    }
-  }
+partial class ShortArray1 : IDisposable {
 
   /// <summary>
   /// Builds a new, owned native array; its contents and size are set by native code.
@@ -763,72 +472,12 @@ class ShortArray1 : IDisposable {
     return ret;
   }
 
-  public ulong getLength() {
-    ulong ret = TTPINVOKE.ShortArray1_getLength(swigCPtr);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  /// <summary>
-  /// fixed_output must point to pinned memory that is large enough for every element, because the
-  /// native copy writes through it with no length argument.
-  /// </summary>
-  public void get(IntPtr fixed_output) {
-    TTPINVOKE.ShortArray1_get(swigCPtr, fixed_output);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
 }
 /// <summary>
 /// Two-dimensional counterpart of ShortArray1, with the same ownership and disposal rules and
 /// per-dimension sizes from getSize.
 /// </summary>
-class ShortArray2 : IDisposable {
-  private HandleRef swigCPtr;
-  protected bool swigCMemOwn;
-
-  internal ShortArray2(IntPtr cPtr, bool cMemoryOwn) {
-    swigCMemOwn = cMemoryOwn;
-    swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  internal static HandleRef getCPtr(ShortArray2 obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  internal static HandleRef swigRelease(ShortArray2 obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
-  }
-
-  ~ShortArray2() {
-    Dispose(false);
-  }
-
-  public void Dispose() {
-    Dispose(true);
-    GC.SuppressFinalize(this);
-  }
-
-  protected virtual void Dispose(bool disposing) {
-    lock(this) {
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_ShortArray2(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-    }
-  }
+partial class ShortArray2 : IDisposable {
 
   /// <summary>
   /// Creates a new native array owned by this wrapper, which deletes it in Dispose or in the
@@ -836,18 +485,6 @@ class ShortArray2 : IDisposable {
   /// </summary>
   public ShortArray2() : this(TTPINVOKE.new_ShortArray2(), true) {
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public ulong getSize(int dim) {
-    ulong ret = TTPINVOKE.ShortArray2_getSize(swigCPtr, dim);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  public ulong getLength() {
-    ulong ret = TTPINVOKE.ShortArray2_getLength(swigCPtr);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
   }
 
   /// <summary>

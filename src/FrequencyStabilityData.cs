@@ -10,7 +10,7 @@ namespace ElriVik.TimeTagger;
 using System;
 using System.Runtime.InteropServices;
 
-public class FrequencyStabilityData : IDisposable {
+public partial class FrequencyStabilityData : IDisposable {
   /// <summary>
   /// HandleRef ties the native pointer to this wrapper, so the wrapper cannot be collected while a
   /// P/Invoke call using it is running. It is reset to a zero handle on Dispose, which turns a
@@ -33,24 +33,6 @@ public class FrequencyStabilityData : IDisposable {
   /// </summary>
   internal static HandleRef getCPtr(FrequencyStabilityData obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  /// <summary>
-  /// Transfers ownership to the caller. The flag is cleared first, so the following Dispose only
-  /// zeroes this wrapper's handle without deleting, and the old handle is returned. It throws
-  /// ApplicationException when this wrapper never owned the memory, and null yields a zero handle.
-  /// </summary>
-  internal static HandleRef swigRelease(FrequencyStabilityData obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new global::System.ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
   }
 
   /// <summary>

@@ -7,7 +7,7 @@ namespace ElriVik.TimeTagger;
 using System;
 using System.Runtime.InteropServices;
 
-public class GatedChannel : GatedChannels {
+public partial class GatedChannel : GatedChannels {
   private HandleRef swigCPtr;
 
   /// <summary>

@@ -8,31 +8,13 @@ namespace ElriVik.TimeTagger;
 using System;
 using System.Runtime.InteropServices;
 
-public class GatedCounter : IteratorBase {
-  private HandleRef swigCPtr;
+public partial class GatedCounter : IteratorBase {
 
   /// <summary>
   /// swigCPtr holds this type's pointer, and the base gets the pointer converted for IteratorBase.
   /// </summary>
   internal GatedCounter(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.GatedCounter_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  internal static HandleRef getCPtr(GatedCounter obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  internal static HandleRef swigRelease(GatedCounter obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new global::System.ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
   }
 
   /// <summary>
@@ -72,37 +54,6 @@ public class GatedCounter : IteratorBase {
   /// </summary>
   public GatedCounter(TimeTaggerBase tagger, int[] click_channels, int begin_channel) : this(TTPINVOKE.new_GatedCounter__SWIG_2(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr((IntVector)click_channels), begin_channel), true) {
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  /// <summary>
-  /// The LongLongArray1 temporary is owned here and disposed after get has filled the pinned long[]
-  /// sized by getSize(0).
-  /// </summary>
-  public long[] getIndex() {
-    LongLongArray1 tmp = new LongLongArray1(TTPINVOKE.GatedCounter_getIndex(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    long[] arr = new long[tmp.getSize(0)];
-    unsafe {
-      fixed (long* arrPtr = arr)
-        tmp.get(new IntPtr(arrPtr));
-    }
-    tmp.Dispose();
-    return arr;
-  }
-
-  /// <summary>
-  /// Same path as getIndex, applied to the bin widths.
-  /// </summary>
-  public long[] getBinWidths() {
-    LongLongArray1 tmp = new LongLongArray1(TTPINVOKE.GatedCounter_getBinWidths(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    long[] arr = new long[tmp.getSize(0)];
-    unsafe {
-      fixed (long* arrPtr = arr)
-        tmp.get(new IntPtr(arrPtr));
-    }
-    tmp.Dispose();
-    return arr;
   }
 
   /// <summary>

@@ -8,7 +8,7 @@ namespace ElriVik.TimeTagger;
 using System;
 using System.Runtime.InteropServices;
 
-public class Histogram : IteratorBase {
+public partial class Histogram : IteratorBase {
   private HandleRef swigCPtr;
 
   /// <summary>

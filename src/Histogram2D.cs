@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 
 namespace ElriVik.TimeTagger {
 
-public class Histogram2D : IteratorBase {
+public partial class Histogram2D : IteratorBase {
   /// <summary>
   /// Handle to the native object as this type. The base keeps its own upcast handle, and Dispose
   /// clears both.
@@ -41,25 +41,6 @@ public class Histogram2D : IteratorBase {
     } else {
       return new HandleRef(null, IntPtr.Zero);
     }
-  }
-
-  protected override void Dispose(bool disposing) {
-    lock(this) {
-      // A zeroed handle turns a repeated Dispose into a no-op at this level. base.Dispose still
-      // runs on every call.
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_Histogram2D(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-      base.Dispose(disposing);
-    }
-  }
-
-  public Histogram2D(TimeTaggerBase tagger, int start_channel, int stop_channel_1, int stop_channel_2, long binwidth_1, long binwidth_2, int n_bins_1, int n_bins_2) : this(TTPINVOKE.new_Histogram2D(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), start_channel, stop_channel_1, stop_channel_2, binwidth_1, binwidth_2, n_bins_1, n_bins_2), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public unsafe long[] getIndex_1() {

@@ -10,19 +10,11 @@ using System.Runtime.InteropServices;
 
 namespace ElriVik.TimeTagger {
 
-public class HistogramCustomBins : HistogramLogBins {
+public partial class HistogramCustomBins : HistogramLogBins {
   /// <summary>
   /// This class's own handle, kept alongside the upcast handles that the base classes hold.
   /// </summary>
   private HandleRef swigCPtr;
-
-  internal HistogramCustomBins(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.HistogramCustomBins_SWIGUpcast(cPtr), cMemoryOwn) {
-    swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  internal static HandleRef getCPtr(HistogramCustomBins obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
 
   /// <summary>
   /// After the flag is cleared, the Dispose chain at every level only drops handles, so the
@@ -55,14 +47,6 @@ public class HistogramCustomBins : HistogramLogBins {
       }
       base.Dispose(disposing);
     }
-  }
-
-  /// <summary>
-  /// binedges goes through an explicit conversion to LongLongVector before its handle is passed. A
-  /// native constructor error is rethrown by the pending-exception check, so construction throws.
-  /// </summary>
-  public HistogramCustomBins(TimeTaggerBase tagger, int click_channel, int start_channel, long[] binedges, ChannelGate click_gate, ChannelGate start_gate) : this(TTPINVOKE.new_HistogramCustomBins__SWIG_0(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), click_channel, start_channel, LongLongVector.getCPtr((LongLongVector)binedges), ChannelGate.getCPtr(click_gate), ChannelGate.getCPtr(start_gate)), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>

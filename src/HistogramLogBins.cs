@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 
 namespace ElriVik.TimeTagger {
 
-public class HistogramLogBins : IteratorBase {
+public partial class HistogramLogBins : IteratorBase {
   /// <summary>
   /// Handle at this class's level. HistogramCustomBins holds its own handle and calls into this
   /// Dispose after clearing the shared flag.
@@ -47,22 +47,6 @@ public class HistogramLogBins : IteratorBase {
     }
   }
 
-  protected override void Dispose(bool disposing) {
-    lock(this) {
-      // The native object is deleted here only when this is the most derived owning level. When
-      // reached from HistogramCustomBins, the flag is already false and only the handle is
-      // cleared.
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_HistogramLogBins(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-      base.Dispose(disposing);
-    }
-  }
-
   /// <summary>
   /// Each overload maps to its own native entry point. Leaving out a gate selects a different
   /// native constructor rather than passing a default gate.
@@ -83,19 +67,6 @@ public class HistogramLogBins : IteratorBase {
     // The snapshot is created owning its native object, so disposing it is the caller's job.
     HistogramLogBinsData ret = new HistogramLogBinsData(TTPINVOKE.HistogramLogBins_getDataObject(swigCPtr), true);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  public unsafe long[] getBinEdges() {
-    // Bin edges arrive as signed 64-bit integers, while getData returns unsigned counts. Each
-    // array's length is whatever the native array reports.
-    LongLongArray1 arr = new LongLongArray1(TTPINVOKE.HistogramLogBins_getBinEdges(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    long[] ret = new long[arr.getSize(0)];
-    fixed (long* p = ret) {
-      arr.get(new IntPtr(p));
-    }
-    arr.Dispose();
     return ret;
   }
 

@@ -7,29 +7,7 @@ using System.Runtime.InteropServices;
 /// Histogram over one start channel and several stop channels, with one bin width and bin count
 /// supplied per stop channel.
 /// </summary>
-public class HistogramND : IteratorBase {
-  private HandleRef swigCPtr;
-
-  internal HistogramND(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.HistogramND_SWIGUpcast(cPtr), cMemoryOwn) {
-    swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  internal static HandleRef getCPtr(HistogramND obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  internal new static HandleRef swigRelease(HistogramND obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
-  }
+public partial class HistogramND : IteratorBase {
 
   /// <summary>
   /// Ownership is cleared before the native delete, so a second Dispose only reaches the base.
@@ -76,16 +54,6 @@ public unsafe int[] getData() {
 /// </summary>
 public unsafe long[] getIndex(int dim) {
     LongLongArray1 tmp_output = new LongLongArray1(TTPINVOKE.HistogramND_getIndex__SWIG_0(swigCPtr, dim), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    long[] output_arr = new long[tmp_output.getSize(0)];
-    fixed (long *fixed_output_arr = output_arr) {
-        tmp_output.get((IntPtr)fixed_output_arr);
-    }
-    tmp_output.Dispose();
-    return output_arr;
-}
-public unsafe long[] getIndex() {
-    LongLongArray1 tmp_output = new LongLongArray1(TTPINVOKE.HistogramND_getIndex__SWIG_1(swigCPtr), true);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     long[] output_arr = new long[tmp_output.getSize(0)];
     fixed (long *fixed_output_arr = output_arr) {

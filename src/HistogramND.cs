@@ -9,7 +9,7 @@ using System;
 using System.Runtime.InteropServices;
 
 namespace ElriVik.TimeTagger {
-public class HistogramND : IteratorBase {
+public partial class HistogramND : IteratorBase {
   /// <summary>
   /// This class's own handle. IteratorBase holds the upcast handle to the same native object.
   /// </summary>
@@ -37,54 +37,6 @@ public class HistogramND : IteratorBase {
     } else {
       return new HandleRef(null, IntPtr.Zero);
     }
-  }
-
-  protected override void Dispose(bool disposing) {
-    lock(this) {
-      // The flag is cleared before the native delete. base.Dispose still runs so the upcast handle
-      // is also cleared.
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_HistogramND(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-      base.Dispose(disposing);
-    }
-  }
-
-  /// <summary>
-  /// stop_channels and n_bins pass through explicit conversions to IntVector, and binwidths to
-  /// LongLongVector, before their handles are taken. Native constructor errors are rethrown here.
-  /// </summary>
-  public HistogramND(TimeTaggerBase tagger, int start_channel, int[] stop_channels, long[] binwidths, int[] n_bins) : this(TTPINVOKE.new_HistogramND(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), start_channel, IntVector.getCPtr((IntVector)stop_channels), LongLongVector.getCPtr((LongLongVector)binwidths), IntVector.getCPtr((IntVector)n_bins)), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public unsafe int[] getData() {
-    // Only the flat values are returned here. HistogramNDData.getData also returns the dimension
-    // sizes needed to interpret them.
-    IntArray1 arr = new IntArray1(TTPINVOKE.HistogramND_getData(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    int[] ret = new int[arr.getSize(0)];
-    fixed (int* p = ret) {
-      arr.get(new IntPtr(p));
-    }
-    arr.Dispose();
-    return ret;
-  }
-
-  public unsafe long[] getIndex(int dim) {
-    // dim is passed on without a managed range check.
-    LongLongArray1 arr = new LongLongArray1(TTPINVOKE.HistogramND_getIndex__SWIG_0(swigCPtr, dim), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    long[] ret = new long[arr.getSize(0)];
-    fixed (long* p = ret) {
-      arr.get(new IntPtr(p));
-    }
-    arr.Dispose();
-    return ret;
   }
 
   public unsafe long[] getIndex() {

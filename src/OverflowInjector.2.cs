@@ -4,16 +4,7 @@ namespace ElriVik.TimeTagger
 using System;
 using System.Runtime.InteropServices;
 
-public class OverflowInjector : IteratorBase {
-  private HandleRef swigCPtr;
-
-  internal OverflowInjector(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.OverflowInjector_SWIGUpcast(cPtr), cMemoryOwn) {
-    swigCPtr = new HandleRef(this, cPtr);
-  }
-  
-  internal static HandleRef getCPtr(OverflowInjector obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
+public partial class OverflowInjector : IteratorBase {
 
   internal static HandleRef swigRelease(OverflowInjector obj) {
     if (obj != null) {
@@ -30,26 +21,6 @@ public class OverflowInjector : IteratorBase {
     } else {
       return new HandleRef(null, IntPtr.Zero);
     }
-  }
-
-  protected override void Dispose(bool disposing) {
-    lock(this) {
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          // The flag is cleared before deleting so a repeated Dispose cannot free the native
-          // object twice.
-          swigCMemOwn = false;
-          TTPINVOKE.delete_OverflowInjector(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-      base.Dispose(disposing);
-    }
-  }
-
-  public OverflowInjector(TimeTaggerBase tagger, long delay, long length) : this(TTPINVOKE.new_OverflowInjector(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), delay, length), true) {
-    // Native errors are stored during the call and rethrown here as managed exceptions.
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

@@ -8,7 +8,7 @@ namespace ElriVik.TimeTagger {
 using System;
 using System.Runtime.InteropServices;
 
-public class OverflowInjector : IteratorBase {
+public partial class OverflowInjector : IteratorBase {
   private HandleRef swigCPtr;
 
   /// <summary>
@@ -21,19 +21,6 @@ public class OverflowInjector : IteratorBase {
 
   internal static HandleRef getCPtr(OverflowInjector obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  internal static HandleRef swigRelease(OverflowInjector obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
   }
 
   /// <summary>

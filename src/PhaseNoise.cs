@@ -20,7 +20,7 @@ using System.Runtime.InteropServices;
 /// For example, if the period of the reference signal is 100 ns, an approximately correct estimate of the delay which can be given to syncToChannel could be 99.9 ns.<br/>
 /// Using a delay, which is too large, triggers a warning message in the log.
 /// </summary>
-public class PhaseNoise : IteratorBase {
+public partial class PhaseNoise : IteratorBase {
   private HandleRef swigCPtr;
 
   /// <summary>
@@ -67,13 +67,6 @@ public class PhaseNoise : IteratorBase {
       }
       base.Dispose(disposing);
     }
-  }
-
-  /// <param name="tagger">Time Tagger instance</param>
-  /// <param name="channel">Measured signal channel.</param>
-  /// <param name="samples_per_octave">The number of samples per octave.</param>
-  public PhaseNoise(TimeTaggerBase tagger, int channel, int samples_per_octave) : this(TTPINVOKE.new_PhaseNoise__SWIG_0((tagger == null) ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), channel, samples_per_octave), true) {
-  if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <param name="tagger">Time Tagger instance</param>

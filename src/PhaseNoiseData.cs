@@ -10,14 +10,9 @@ namespace ElriVik.TimeTagger {
 using System;
 using System.Runtime.InteropServices;
 
-public class PhaseNoiseData : IDisposable {
+public partial class PhaseNoiseData : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
-
-  internal PhaseNoiseData(IntPtr cPtr, bool cMemoryOwn) {
-    swigCMemOwn = cMemoryOwn;
-    swigCPtr = new HandleRef(this, cPtr);
-  }
 
   internal static HandleRef getCPtr(PhaseNoiseData obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
@@ -42,11 +37,6 @@ public class PhaseNoiseData : IDisposable {
 
   ~PhaseNoiseData() {
     Dispose(false);
-  }
-
-  public void Dispose() {
-    Dispose(true);
-    global::System.GC.SuppressFinalize(this);
   }
 
   /// <summary>

@@ -3,14 +3,13 @@ namespace ElriVik.TimeTagger {
   
   /*  Internal state of the reference clock  
   */
-  public class ReferenceClockState : IDisposable {
+  public partial class ReferenceClockState : IDisposable {
     /// <summary>
     /// Every property reads or writes the native field on each access, with nothing cached in
     /// managed code. After Dispose the handle is zero, so further access passes a null pointer to
     /// native code.
     /// </summary>
     private System.Runtime.InteropServices.HandleRef swigCPtr;
-    protected bool swigCMemOwn;
 
     /// <summary>
     /// With cMemoryOwn false, this wrapper never frees the native state.
@@ -18,10 +17,6 @@ namespace ElriVik.TimeTagger {
     internal ReferenceClockState(IntPtr cPtr, bool cMemoryOwn) {
       swigCMemOwn = cMemoryOwn;
       swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
-    }
-
-    internal static System.Runtime.InteropServices.HandleRef getCPtr(ReferenceClockState obj) {
-      return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
     }
 
     /// <summary>
@@ -115,18 +110,6 @@ namespace ElriVik.TimeTagger {
       } 
     }
     
-    public int ideal_clock_channel {  
-      set {
-        TTPINVOKE.ReferenceClockState_ideal_clock_channel_set(swigCPtr, value);
-        if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      } 
-      get {
-        int ret = TTPINVOKE.ReferenceClockState_ideal_clock_channel_get(swigCPtr);
-        if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-        return ret;
-      } 
-    }
-    
     /// <summary>
     /// A double, so fractional values pass through as given.
     /// </summary>
@@ -152,18 +135,6 @@ namespace ElriVik.TimeTagger {
       } 
       get {
         long ret = TTPINVOKE.ReferenceClockState_synchronization_offset_get(swigCPtr);
-        if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-        return ret;
-      } 
-    }
-    
-    public bool enabled {  
-      set {
-        TTPINVOKE.ReferenceClockState_enabled_set(swigCPtr, value);
-        if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      } 
-      get {
-        bool ret = TTPINVOKE.ReferenceClockState_enabled_get(swigCPtr);
         if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
         return ret;
       } 
@@ -230,30 +201,6 @@ namespace ElriVik.TimeTagger {
       } 
     }
     
-    public long last_ideal_clock_event {  
-      set {
-        TTPINVOKE.ReferenceClockState_last_ideal_clock_event_set(swigCPtr, value);
-        if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      } 
-      get {
-        long ret = TTPINVOKE.ReferenceClockState_last_ideal_clock_event_get(swigCPtr);
-        if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-        return ret;
-      } 
-    }
-    
-    public double period_error {  
-      set {
-        TTPINVOKE.ReferenceClockState_period_error_set(swigCPtr, value);
-        if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-      } 
-      get {
-        double ret = TTPINVOKE.ReferenceClockState_period_error_get(swigCPtr);
-        if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-        return ret;
-      } 
-    }
-    
     /**  
      Phase error estimation
     */  
@@ -267,13 +214,6 @@ namespace ElriVik.TimeTagger {
         if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
         return ret;
       } 
-    }
-    
-    /// <summary>
-    /// Allocates a new native state owned by this wrapper. It is freed by Dispose or the finalizer.
-    /// </summary>
-    public ReferenceClockState() : this(TTPINVOKE.new_ReferenceClockState(), true) {
-      if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     }
   }
 }

@@ -3,12 +3,8 @@ namespace ElriVik.TimeTagger {
 using System;
 using System.Runtime.InteropServices;
 
-public class Sampler : IteratorBase {
+public partial class Sampler : IteratorBase {
   private HandleRef swigCPtr;
-
-  internal Sampler(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.Sampler_SWIGUpcast(cPtr), cMemoryOwn) {
-    swigCPtr = new HandleRef(this, cPtr);
-  }
 
   internal static HandleRef getCPtr(Sampler obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
@@ -41,11 +37,6 @@ public class Sampler : IteratorBase {
       }
       base.Dispose(disposing);
     }
-  }
-
-  public Sampler(TimeTaggerBase tagger, int trigger, int[] channels, uint max_triggers) : this(TTPINVOKE.new_Sampler(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), trigger, IntVector.getCPtr((IntVector)channels), max_triggers), true) {
-    // An error raised in native construction is only recorded, so it is rethrown here.
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 }
 

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace ElriVik.TimeTagger {
 
-public class GatedChannels : IteratorBase {
+public partial class GatedChannels : IteratorBase {
   private HandleRef swigCPtr;
 
   /// <summary>
@@ -58,30 +58,13 @@ public class GatedChannels : IteratorBase {
     }
   }
 
-  public GatedChannels(TimeTaggerBase tagger, int[] input_channels, int gate_start_channel, int gate_stop_channel, GatedChannelInitial initial) : this(TTPINVOKE.new_GatedChannels__SWIG_0(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr(input_channels), gate_start_channel, gate_stop_channel, (int)initial), true) {
-    // Native exceptions are stored during the call and must be rethrown at once, or the next
-    // wrapper call would surface them.
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
   public GatedChannels(TimeTaggerBase tagger, int[] input_channels, int gate_start_channel, int gate_stop_channel) : this(TTPINVOKE.new_GatedChannels__SWIG_1(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr(input_channels), gate_start_channel, gate_stop_channel), true) {
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
-
-  public int[] getChannels() {
-    // The returned vector is owned by this wrapper; the cast copies it into a managed array.
-    IntVector ret = new IntVector(TTPINVOKE.GatedChannels_getChannels(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return (int[])ret;
-  }
 }
 
-public class GatedCounter : IteratorBase {
+public partial class GatedCounter : IteratorBase {
   private HandleRef swigCPtr;
-
-  internal GatedCounter(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.GatedCounter_SWIGUpcast(cPtr), cMemoryOwn) {
-    swigCPtr = new HandleRef(this, cPtr);
-  }
 
   internal static HandleRef getCPtr(GatedCounter obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
@@ -98,31 +81,6 @@ public class GatedCounter : IteratorBase {
     } else {
       return new HandleRef(null, IntPtr.Zero);
     }
-  }
-
-  protected override void Dispose(bool disposing) {
-    lock(this) {
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_GatedCounter(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-      base.Dispose(disposing);
-    }
-  }
-
-  public GatedCounter(TimeTaggerBase tagger, int[] click_channels, int begin_channel, int end_channel, int n_values) : this(TTPINVOKE.new_GatedCounter__SWIG_0(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr(click_channels), begin_channel, end_channel, n_values), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public GatedCounter(TimeTaggerBase tagger, int[] click_channels, int begin_channel, int end_channel) : this(TTPINVOKE.new_GatedCounter__SWIG_1(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr(click_channels), begin_channel, end_channel), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public GatedCounter(TimeTaggerBase tagger, int[] click_channels, int begin_channel) : this(TTPINVOKE.new_GatedCounter__SWIG_2(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr(click_channels), begin_channel), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -163,20 +121,13 @@ public class GatedCounter : IteratorBase {
     arr.Dispose();
     return arrData;
   }
-
-  public bool ready() {
-    bool ret = TTPINVOKE.GatedCounter_ready(swigCPtr);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
 }
 
 /// <summary>
 /// Inherits the log-bin histogram and only swaps in caller-given bin edges; result access comes
 /// from the base class.
 /// </summary>
-public class HistogramCustomBins : HistogramLogBins {
-  private HandleRef swigCPtr;
+public partial class HistogramCustomBins : HistogramLogBins {
 
   internal HistogramCustomBins(IntPtr cPtr, bool cMemoryOwn) : base(TTPINVOKE.HistogramCustomBins_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
@@ -186,45 +137,11 @@ public class HistogramCustomBins : HistogramLogBins {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
-  internal static HandleRef swigRelease(HistogramCustomBins obj) {
-    if (obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
-  }
-
-  protected override void Dispose(bool disposing) {
-    lock(this) {
-      if (swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          TTPINVOKE.delete_HistogramCustomBins(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-      base.Dispose(disposing);
-    }
-  }
-
   /// <summary>
   /// A null tagger or gate passes as a zero handle, and the native side decides whether that is
   /// allowed. Bin edges are copied into a native vector at the call.
   /// </summary>
   public HistogramCustomBins(TimeTaggerBase tagger, int click_channel, int start_channel, long[] binedges, ChannelGate click_gate, ChannelGate start_gate) : this(TTPINVOKE.new_HistogramCustomBins__SWIG_0(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), click_channel, start_channel, LongLongVector.getCPtr(binedges), ChannelGate.getCPtr(click_gate), ChannelGate.getCPtr(start_gate)), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public HistogramCustomBins(TimeTaggerBase tagger, int click_channel, int start_channel, long[] binedges, ChannelGate click_gate) : this(TTPINVOKE.new_HistogramCustomBins__SWIG_1(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), click_channel, start_channel, LongLongVector.getCPtr(binedges), ChannelGate.getCPtr(click_gate)), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public HistogramCustomBins(TimeTaggerBase tagger, int click_channel, int start_channel, long[] binedges) : this(TTPINVOKE.new_HistogramCustomBins__SWIG_2(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), click_channel, start_channel, LongLongVector.getCPtr(binedges)), true) {
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 }

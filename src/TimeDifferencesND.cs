@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 
 namespace ElriVik.TimeTagger {
 
-public class TimeDifferencesND : IteratorBase {
+public partial class TimeDifferencesND : IteratorBase {
   /// <summary>
   /// Pointer to the native object as this derived type, used by every TimeDifferencesND entry
   /// point; zeroed on disposal.
@@ -89,11 +89,6 @@ public class TimeDifferencesND : IteratorBase {
     }
     cppArray.Dispose();
     return csArray;
-  }
-
-  public void setMaxRollovers(ulong[] max_rollovers) {
-    TTPINVOKE.TimeDifferencesND_setMaxRollovers(swigCPtr, ULongLongVector.getCPtr((ULongLongVector)max_rollovers));
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>

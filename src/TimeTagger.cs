@@ -16,7 +16,7 @@ namespace ElriVik.TimeTagger {
 
 /// \copydoc TimeTagger
 /// additionally this class implements  TimeTaggerBase, TimeTaggerSource, TimeTaggerHardware, System.IDisposable
-public interface TimeTagger : TimeTaggerBase, System.IDisposable, TimeTaggerSource, TimeTaggerHardware
+public partial interface TimeTagger : TimeTaggerBase, System.IDisposable, TimeTaggerSource, TimeTaggerHardware
 {
 /// <summary>
 /// EditorBrowsable Never keeps this member out of editor completion lists in other assemblies. The
@@ -271,7 +271,7 @@ void updateBMCFirmware (string firmware);
 
 /// \copydoc Base
 /// additionally this class implements System.IDisposable, TimeTaggerSource
-public interface TimeTaggerBase : System.IDisposable, TimeTaggerSource
+public partial interface TimeTaggerBase : System.IDisposable, TimeTaggerSource
 {
 /// <summary>
 /// Hides TimeTaggerSource's declaration with new. UniformSignalGenerator calls this through a
@@ -994,7 +994,7 @@ ReferenceClockState getReferenceClockState ();
 }
 
 /// \copydoc Virtual
-public interface TimeTaggerVirtual : TimeTaggerBase, System.IDisposable, TimeTaggerSource
+public partial interface TimeTaggerVirtual : TimeTaggerBase, System.IDisposable, TimeTaggerSource
 {
 
 /// <summary>
@@ -1105,9 +1105,6 @@ void setReplaySpeed (double speed);
 /// Returns the replay speed on the same scale as the speed argument of run and setReplaySpeed.
 /// </summary>
 double getReplaySpeed ();
-
-/// Remove all loaded `files` including all stored tags in `RAM`
-void reset ();
 
 /// if for debugging the virtual channels are written to custom channel numbers
 int [] getChannelList ();

@@ -6,7 +6,7 @@ namespace ElriVik.TimeTagger {
    * \class Scope
    * \brief Scope measurement
    */
-public class Scope : IteratorBase {
+public partial class Scope : IteratorBase {
   /// <summary>
   /// Keeps the pointer to the Scope itself; the base class is given the upcast pointer instead, so
   /// each level holds the pointer typed for its own native calls.
@@ -82,44 +82,13 @@ public class Scope : IteratorBase {
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Scope(TimeTaggerBase tagger, int[] event_channels, int trigger_channel) : this(TTPINVOKE.new_Scope__SWIG_3(tagger == null ? new HandleRef(null, IntPtr.Zero) : tagger.GetInterfaceCPtr(), IntVector.getCPtr(new IntVector(event_channels)), trigger_channel), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public Event[][] getData() {
-    // The result is wrapped as owned before the pending-exception check. If that check throws, the
-    // wrapper still exists and its finalizer can release the native vector.
-    EventVectorVector ret = new EventVectorVector(TTPINVOKE.Scope_getData(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    // The explicit conversion produces the managed jagged array returned to callers.
-    return (Event[][])ret;
-  }
-
-  public bool ready() {
-    bool ret = TTPINVOKE.Scope_ready(swigCPtr);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  public int triggered() {
-    int ret = TTPINVOKE.Scope_triggered(swigCPtr);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  public long getWindowSize() {
-    long ret = TTPINVOKE.Scope_getWindowSize(swigCPtr);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
 }
 
 /// <summary>
 /// Wraps a native one-dimensional short array. ShortArray2 and ShortArray3 follow the same
 /// ownership and disposal rules.
 /// </summary>
-class ShortArray1 : IDisposable {
+partial class ShortArray1 : IDisposable {
   protected bool swigCMemOwn;
   private HandleRef swigCPtr;
 
@@ -173,16 +142,6 @@ class ShortArray1 : IDisposable {
     }
   }
 
-  public ShortArray1() : this(TTPINVOKE.new_ShortArray1(), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public ulong getSize(int dim) {
-    ulong ret = TTPINVOKE.ShortArray1_getSize(swigCPtr, dim);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
   public ulong getLength() {
     ulong ret = TTPINVOKE.ShortArray1_getLength(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
@@ -201,7 +160,7 @@ class ShortArray1 : IDisposable {
 
 }
 
-class ShortArray2 : IDisposable {
+partial class ShortArray2 : IDisposable {
   protected bool swigCMemOwn;
   private HandleRef swigCPtr;
 
@@ -248,10 +207,6 @@ class ShortArray2 : IDisposable {
     }
   }
 
-  public ShortArray2() : this(TTPINVOKE.new_ShortArray2(), true) {
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
   public ulong getSize(int dim) {
     ulong ret = TTPINVOKE.ShortArray2_getSize(swigCPtr, dim);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
@@ -262,11 +217,6 @@ class ShortArray2 : IDisposable {
     ulong ret = TTPINVOKE.ShortArray2_getLength(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     return ret;
-  }
-
-  public void get(IntPtr fixed_output) {
-    TTPINVOKE.ShortArray2_get(swigCPtr, fixed_output);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

@@ -13,7 +13,7 @@ using System.Runtime.InteropServices;
 
 namespace ElriVik.TimeTagger {
 
-public class TimeTaggerBaseSwigImpl : TimeTaggerBase, IDisposable, TimeTaggerSource {
+public partial class TimeTaggerBaseSwigImpl : TimeTaggerBase, IDisposable, TimeTaggerSource {
   /// <summary>
   /// Native pointer used by every call; once zeroed by Dispose, later calls pass a null pointer.
   /// </summary>
@@ -31,27 +31,6 @@ public class TimeTaggerBaseSwigImpl : TimeTaggerBase, IDisposable, TimeTaggerSou
   internal TimeTaggerBaseSwigImpl(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  internal static HandleRef getCPtr(TimeTaggerBaseSwigImpl obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
-  /// <summary>
-  /// Moves ownership out: the flag is cleared before Dispose, so Dispose only empties this wrapper,
-  /// and the old handle is returned. A non-owning wrapper throws, and null gives a zero handle.
-  /// </summary>
-  internal static HandleRef swigRelease(TimeTaggerBaseSwigImpl obj) {
-    if(obj != null) {
-      if (!obj.swigCMemOwn)
-        throw new ApplicationException("Cannot release ownership as memory is not owned");
-      HandleRef ptr = obj.swigCPtr;
-      obj.swigCMemOwn = false;
-      obj.Dispose();
-      return ptr;
-    } else {
-      return new HandleRef(null, IntPtr.Zero);
-    }
   }
 
   /// <summary>
@@ -72,33 +51,6 @@ public class TimeTaggerBaseSwigImpl : TimeTaggerBase, IDisposable, TimeTaggerSou
   }
 
   /// <summary>
-  /// With a non-zero handle and ownership set, the flag is cleared before the exception. A repeat
-  /// call on the same object therefore skips the throw and zeroes the handle. A non-owning wrapper
-  /// simply zeroes its handle, and once it is zero, later calls do nothing.
-  /// </summary>
-  protected virtual void Dispose(bool disposing) {
-    lock(this) {
-      if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          throw new MethodAccessException("C++ destructor does not have public access");
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-    }
-  }
-
-  /// <summary>
-  /// Explicit implementation, hidden from editor completion, used where a TimeTaggerBase pointer is
-  /// needed. The native helper takes the raw handle and returns that interface's pointer, and the
-  /// HandleRef ties it to this wrapper so it is not collected during the call.
-  /// </summary>
-  [EditorBrowsable(EditorBrowsableState.Never)]
-  HandleRef TimeTaggerBase.GetInterfaceCPtr() {
-    return new HandleRef(this, TTPINVOKE.TimeTaggerBaseSwigImpl_TimeTaggerBase_GetInterfaceCPtr(swigCPtr.Handle));
-  }
-
-  /// <summary>
   /// Same as above for TimeTaggerSource, through its own native helper.
   /// </summary>
   [EditorBrowsable(EditorBrowsableState.Never)]
@@ -112,11 +64,6 @@ public class TimeTaggerBaseSwigImpl : TimeTaggerBase, IDisposable, TimeTaggerSou
   /// </summary>
   public virtual void setSoftwareClock(int input_channel, double input_frequency, double averaging_periods, bool wait_until_locked) {
     TTPINVOKE.TimeTaggerBaseSwigImpl_setSoftwareClock__SWIG_0(swigCPtr, input_channel, input_frequency, averaging_periods, wait_until_locked);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public virtual void setSoftwareClock(int input_channel, double input_frequency, double averaging_periods) {
-    TTPINVOKE.TimeTaggerBaseSwigImpl_setSoftwareClock__SWIG_1(swigCPtr, input_channel, input_frequency, averaging_periods);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -155,12 +102,6 @@ public class TimeTaggerBaseSwigImpl : TimeTaggerBase, IDisposable, TimeTaggerSou
     return ret;
   }
 
-  public virtual uint getFence() {
-    uint ret = TTPINVOKE.TimeTaggerBaseSwigImpl_getFence__SWIG_1(swigCPtr);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
   /// <summary>
   /// The timeout overload passes the long unchanged; the one-argument form leaves the wait limit to
   /// the native side. The bool comes straight from the native call.
@@ -171,24 +112,12 @@ public class TimeTaggerBaseSwigImpl : TimeTaggerBase, IDisposable, TimeTaggerSou
     return ret;
   }
 
-  public virtual bool waitForFence(uint fence) {
-    bool ret = TTPINVOKE.TimeTaggerBaseSwigImpl_waitForFence__SWIG_1(swigCPtr, fence);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
   /// <summary>
   /// Same overload pattern as waitForFence: with or without a timeout, each through its own entry
   /// point.
   /// </summary>
   public virtual bool sync(long timeout) {
     bool ret = TTPINVOKE.TimeTaggerBaseSwigImpl_sync__SWIG_0(swigCPtr, timeout);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  public virtual bool sync() {
-    bool ret = TTPINVOKE.TimeTaggerBaseSwigImpl_sync__SWIG_1(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -365,12 +294,6 @@ public class TimeTaggerBaseSwigImpl : TimeTaggerBase, IDisposable, TimeTaggerSou
   /// </summary>
   public virtual long getOverflows() {
     long ret = TTPINVOKE.TimeTaggerBaseSwigImpl_getOverflows(swigCPtr);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  public virtual long getOverflowsAndClear() {
-    long ret = TTPINVOKE.TimeTaggerBaseSwigImpl_getOverflowsAndClear(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -17,7 +17,7 @@ namespace ElriVik.TimeTagger {
 /// All hardware methods are virtual, so a subclass can override any single call while keeping the
 /// same forwarding pattern for the rest.
 /// </summary>
-public class TimeTaggerHardwareSwigImpl : TimeTaggerHardware, IDisposable {
+public partial class TimeTaggerHardwareSwigImpl : TimeTaggerHardware, IDisposable {
   /// <summary>
   /// Holds the native object's address; because this instance is the HandleRef's wrapper, it cannot
   /// be collected while a native call that uses the handle is running.
@@ -28,23 +28,6 @@ public class TimeTaggerHardwareSwigImpl : TimeTaggerHardware, IDisposable {
   /// swigRelease both branch on it.
   /// </summary>
   protected bool swigCMemOwn;
-
-  /// <summary>
-  /// Used inside the assembly to wrap a pointer that came from the native library; cMemoryOwn
-  /// decides whether this wrapper takes over that object.
-  /// </summary>
-  internal TimeTaggerHardwareSwigImpl(IntPtr cPtr, bool cMemoryOwn) {
-    swigCMemOwn = cMemoryOwn;
-    swigCPtr = new HandleRef(this, cPtr);
-  }
-
-  /// <summary>
-  /// A null wrapper maps to a zero HandleRef, so native entry points receive a null pointer and no
-  /// NullReferenceException is raised here.
-  /// </summary>
-  internal static HandleRef getCPtr(TimeTaggerHardwareSwigImpl obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
 
   /// <summary>
   /// Passes ownership of the native object to the caller; only an owning wrapper can be released,
@@ -75,14 +58,6 @@ public class TimeTaggerHardwareSwigImpl : TimeTaggerHardware, IDisposable {
   /// </summary>
   ~TimeTaggerHardwareSwigImpl() {
     Dispose(false);
-  }
-
-  public void Dispose() {
-    Dispose(true);
-    
-    // Cleanup has already run, so the finalizer no longer needs to run for this instance.
-    GC.SuppressFinalize(this);
-    
   }
 
   protected virtual void Dispose(bool disposing) {
@@ -164,13 +139,6 @@ public class TimeTaggerHardwareSwigImpl : TimeTaggerHardware, IDisposable {
     return ret;
   }
 
-  public virtual void setNormalization(int[] channels, bool state) {
-    // The int array goes through IntVector's explicit conversion and reaches the native side as a
-    // vector pointer.
-    TTPINVOKE.TimeTaggerHardwareSwigImpl_setNormalization(swigCPtr, IntVector.getCPtr((IntVector)channels), state);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
   public virtual bool getNormalization(int channel) {
     bool ret = TTPINVOKE.TimeTaggerHardwareSwigImpl_getNormalization(swigCPtr, channel);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
@@ -220,12 +188,6 @@ public class TimeTaggerHardwareSwigImpl : TimeTaggerHardware, IDisposable {
     // ChannelEdge is passed as its integer value; the parameterless overload below calls a
     // separate native entry point.
     IntVector ret = new IntVector(TTPINVOKE.TimeTaggerHardwareSwigImpl_getChannelList__SWIG_0(swigCPtr, (int)type), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  public virtual int[] getChannelList() {
-    IntVector ret = new IntVector(TTPINVOKE.TimeTaggerHardwareSwigImpl_getChannelList__SWIG_1(swigCPtr), true);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -359,6 +321,33 @@ public class TimeTaggerHardwareSwigImpl : TimeTaggerHardware, IDisposable {
   public virtual double getInternalClockTrim() {
     double ret = TTPINVOKE.TimeTaggerHardwareSwigImpl_getInternalClockTrim(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual long[,] getInputCounters() {
+    LongLongArray2 arr = new LongLongArray2(TTPINVOKE.TimeTaggerHardwareSwigImpl_getInputCounters(swigCPtr), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    long[,] ret = new long[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (long* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
+    return ret;
+  }
+
+  public virtual double[,] getInputCountrates(long count_window) {
+    DoubleArray2 arr = new DoubleArray2(TTPINVOKE.TimeTaggerHardwareSwigImpl_getInputCountrates__SWIG_0(swigCPtr, count_window), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    double[,] ret = new double[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (double* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
+    return ret;
+  }
+
+  public virtual double[,] getInputCountrates() {
+    DoubleArray2 arr = new DoubleArray2(TTPINVOKE.TimeTaggerHardwareSwigImpl_getInputCountrates__SWIG_1(swigCPtr), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    double[,] ret = new double[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (double* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
     return ret;
   }
 

@@ -18,7 +18,7 @@ namespace ElriVik.TimeTagger {
 /// Implements the four interfaces over one native pointer. The explicit GetInterfaceCPtr members
 /// below give each interface its own pointer value.
 /// </summary>
-public class TimeTaggerNetworkSwigImpl : TimeTaggerNetwork, TimeTaggerBase, IDisposable, TimeTaggerSource, TimeTaggerHardware {
+public partial class TimeTaggerNetworkSwigImpl : TimeTaggerNetwork, TimeTaggerBase, IDisposable, TimeTaggerSource, TimeTaggerHardware {
   /// <summary>
   /// HandleRef pairs the raw pointer with this wrapper, so the garbage collector keeps the wrapper
   /// alive for the length of each P/Invoke call. Dispose resets it to a zero handle.
@@ -29,15 +29,6 @@ public class TimeTaggerNetworkSwigImpl : TimeTaggerNetwork, TimeTaggerBase, IDis
   /// before giving up the pointer, so the object cannot be deleted twice.
   /// </summary>
   protected bool swigCMemOwn;
-
-  /// <summary>
-  /// Pass cMemoryOwn false for a pointer whose lifetime someone else manages. Methods in this file
-  /// that wrap returned native objects, such as getServer, pass true.
-  /// </summary>
-  internal TimeTaggerNetworkSwigImpl(IntPtr cPtr, bool cMemoryOwn) {
-    swigCMemOwn = cMemoryOwn;
-    swigCPtr = new HandleRef(this, cPtr);
-  }
 
   /// <summary>
   /// A null wrapper maps to a zero handle instead of throwing, so native calls that take an
@@ -85,31 +76,6 @@ public class TimeTaggerNetworkSwigImpl : TimeTaggerNetwork, TimeTaggerBase, IDis
     Dispose(true);
     GC.SuppressFinalize(this);
   }
-
-  protected virtual void Dispose(bool disposing) {
-    // The lock serializes an explicit Dispose with any concurrent Dispose or swigRelease on the
-    // same instance.
-    lock(this) {
-      // Once the handle is zero the object is already released, so the native delete cannot run
-      // twice.
-      if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          // The flag is dropped before the delete, so any later pass through this method skips the
-          // delete even though it sees the flag.
-          swigCMemOwn = false;
-          TTPINVOKE.delete_TimeTaggerNetworkSwigImpl(swigCPtr);
-        }
-        // A borrowed handle is also zeroed, which detaches the wrapper without freeing memory it
-        // never owned.
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-    }
-  }
-
-  [EditorBrowsable(EditorBrowsableState.Never)]
-  HandleRef TimeTaggerNetwork.GetInterfaceCPtr() {
-    return new HandleRef(this, TTPINVOKE.TimeTaggerNetworkSwigImpl_TimeTaggerNetwork_GetInterfaceCPtr(swigCPtr.Handle));
-  }
   [EditorBrowsable(EditorBrowsableState.Never)]
   HandleRef TimeTaggerBase.GetInterfaceCPtr() {
     return new HandleRef(this, TTPINVOKE.TimeTaggerNetworkSwigImpl_TimeTaggerBase_GetInterfaceCPtr(swigCPtr.Handle));
@@ -121,14 +87,6 @@ public class TimeTaggerNetworkSwigImpl : TimeTaggerNetwork, TimeTaggerBase, IDis
   [EditorBrowsable(EditorBrowsableState.Never)]
   HandleRef TimeTaggerHardware.GetInterfaceCPtr() {
     return new HandleRef(this, TTPINVOKE.TimeTaggerNetworkSwigImpl_TimeTaggerHardware_GetInterfaceCPtr(swigCPtr.Handle));
-  }
-
-  public virtual bool isConnected() {
-    bool ret = TTPINVOKE.TimeTaggerNetworkSwigImpl_isConnected(swigCPtr);
-    // Native errors are stored as pending during the call and rethrown here. The return value is
-    // read before the check and is discarded when an exception is thrown.
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
   }
 
   /// <summary>
@@ -647,15 +605,6 @@ public class TimeTaggerNetworkSwigImpl : TimeTaggerNetwork, TimeTaggerBase, IDis
   }
 
   /// <summary>
-  /// Without a ChannelEdge argument, the native default type is used.
-  /// </summary>
-  public virtual int[] getChannelList() {
-    IntVector ret = new IntVector(TTPINVOKE.TimeTaggerNetworkSwigImpl_getChannelList__SWIG_1(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  /// <summary>
   /// The buffer size is an int. setHardwareBuffer sets two unsigned thresholds, and
   /// getHardwareBufferConfig returns ulong[].
   /// </summary>
@@ -719,11 +668,6 @@ public class TimeTaggerNetworkSwigImpl : TimeTaggerNetwork, TimeTaggerBase, IDis
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public virtual void setTestSignal(int[] channel, bool enabled) {
-    TTPINVOKE.TimeTaggerNetworkSwigImpl_setTestSignal__SWIG_1(swigCPtr, IntVector.getCPtr(channel), enabled);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
   public virtual bool getTestSignal(int channel) {
     bool ret = TTPINVOKE.TimeTaggerNetworkSwigImpl_getTestSignal(swigCPtr, channel);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
@@ -764,11 +708,6 @@ public class TimeTaggerNetworkSwigImpl : TimeTaggerNetwork, TimeTaggerBase, IDis
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public virtual void setLED(uint bitmask) {
-    TTPINVOKE.TimeTaggerNetworkSwigImpl_setLED(swigCPtr, bitmask);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
   /// <summary>
   /// The frequency is a uint in hertz, as the parameter name says, so negative values cannot be
   /// passed.
@@ -798,6 +737,33 @@ public class TimeTaggerNetworkSwigImpl : TimeTaggerNetwork, TimeTaggerBase, IDis
   public virtual double getInternalClockTrim() {
     double ret = TTPINVOKE.TimeTaggerNetworkSwigImpl_getInternalClockTrim(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual long[,] getInputCounters() {
+    LongLongArray2 arr = new LongLongArray2(TTPINVOKE.TimeTaggerNetworkSwigImpl_getInputCounters(swigCPtr), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    long[,] ret = new long[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (long* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
+    return ret;
+  }
+
+  public virtual double[,] getInputCountrates(long count_window) {
+    DoubleArray2 arr = new DoubleArray2(TTPINVOKE.TimeTaggerNetworkSwigImpl_getInputCountrates__SWIG_0(swigCPtr, count_window), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    double[,] ret = new double[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (double* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
+    return ret;
+  }
+
+  public virtual double[,] getInputCountrates() {
+    DoubleArray2 arr = new DoubleArray2(TTPINVOKE.TimeTaggerNetworkSwigImpl_getInputCountrates__SWIG_1(swigCPtr), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    double[,] ret = new double[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (double* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
     return ret;
   }
 

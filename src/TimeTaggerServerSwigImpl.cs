@@ -16,7 +16,7 @@ namespace ElriVik.TimeTagger {
 /// One native object stands behind all three interfaces, but each interface's GetInterfaceCPtr asks
 /// the native side for the pointer that matches that view, rather than reusing the stored handle.
 /// </summary>
-public class TimeTaggerServerSwigImpl : TimeTaggerServer, IDisposable, TimeTaggerHardware, TimeTaggerSource {
+public partial class TimeTaggerServerSwigImpl : TimeTaggerServer, IDisposable, TimeTaggerHardware, TimeTaggerSource {
   /// <summary>
   /// Native object pointer, held in a HandleRef tied to this wrapper so the wrapper cannot be
   /// collected while a native call that received it is still running. Dispose resets it to zero.
@@ -396,6 +396,33 @@ public class TimeTaggerServerSwigImpl : TimeTaggerServer, IDisposable, TimeTagge
   public virtual double getInternalClockTrim() {
     double ret = TTPINVOKE.TimeTaggerServerSwigImpl_getInternalClockTrim(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual long[,] getInputCounters() {
+    LongLongArray2 arr = new LongLongArray2(TTPINVOKE.TimeTaggerServerSwigImpl_getInputCounters(swigCPtr), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    long[,] ret = new long[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (long* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
+    return ret;
+  }
+
+  public virtual double[,] getInputCountrates(long count_window) {
+    DoubleArray2 arr = new DoubleArray2(TTPINVOKE.TimeTaggerServerSwigImpl_getInputCountrates__SWIG_0(swigCPtr, count_window), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    double[,] ret = new double[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (double* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
+    return ret;
+  }
+
+  public virtual double[,] getInputCountrates() {
+    DoubleArray2 arr = new DoubleArray2(TTPINVOKE.TimeTaggerServerSwigImpl_getInputCountrates__SWIG_1(swigCPtr), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    double[,] ret = new double[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (double* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
     return ret;
   }
 

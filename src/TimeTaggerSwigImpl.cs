@@ -19,7 +19,7 @@ using System.Runtime.InteropServices;
 /// own explicit GetInterfaceCPtr, so callers that need a pointer for a particular view ask through
 /// that interface rather than using swigCPtr directly.
 /// </summary>
-public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeTaggerSource, TimeTaggerHardware {
+public partial class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeTaggerSource, TimeTaggerHardware {
   /// <summary>
   /// Pairs the native pointer with this wrapper, so the GC keeps the wrapper alive for the length
   /// of each P/Invoke call that takes it. Without that, the finalizer could delete the native
@@ -97,27 +97,6 @@ public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeT
   }
 
   /// <summary>
-  /// The lock serializes concurrent Dispose calls on this instance, so the native delete cannot run
-  /// twice. The zero-handle check turns every call after the first into a no-op.
-  /// </summary>
-  protected virtual void Dispose(bool disposing) {
-    lock(this) {
-      if(swigCPtr.Handle != IntPtr.Zero) {
-
-        // The flag is cleared before the delete call, so if the delete throws, a later Dispose
-        // will not try to delete again.
-        if (swigCMemOwn) {
-                swigCMemOwn = false;
-                TTPINVOKE.delete_TimeTaggerSwigImpl(swigCPtr);
-        }
-        // The handle is zeroed whether or not the object was owned. A non-owning wrapper therefore
-        // also stops pointing at native memory it may no longer be able to rely on.
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-    }
-  }
-
-  /// <summary>
   /// This and the next three members are explicit interface implementations, hidden from
   /// IntelliSense by EditorBrowsableState.Never. They are reachable only through a cast to the
   /// interface.
@@ -130,26 +109,6 @@ public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeT
     return new HandleRef(this, TTPINVOKE.TimeTaggerSwigImpl_TimeTagger_GetInterfaceCPtr(swigCPtr.Handle));
   }
 
-  [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-  global::System.Runtime.InteropServices.HandleRef TimeTaggerBase.GetInterfaceCPtr() {
-    // Uses a separate entry point for the TimeTaggerBase view. The four views are fetched
-    // independently, and nothing here assumes their pointers are equal.
-    return new HandleRef(this, TTPINVOKE.TimeTaggerSwigImpl_TimeTaggerBase_GetInterfaceCPtr(swigCPtr.Handle));
-  }
-
-  [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-  global::System.Runtime.InteropServices.HandleRef TimeTaggerSource.GetInterfaceCPtr() {
-    // Same pattern as the other views, for TimeTaggerSource, with the raw handle passed in and
-    // this kept as owner of the result.
-    return new HandleRef(this, TTPINVOKE.TimeTaggerSwigImpl_TimeTaggerSource_GetInterfaceCPtr(swigCPtr.Handle));
-  }
-
-  [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-  global::System.Runtime.InteropServices.HandleRef TimeTaggerHardware.GetInterfaceCPtr() {
-    // Same pattern as the other views, for TimeTaggerHardware.
-    return new HandleRef(this, TTPINVOKE.TimeTaggerSwigImpl_TimeTaggerHardware_GetInterfaceCPtr(swigCPtr.Handle));
-  }
-
   public virtual void reset() {
     // Forwards straight to native code. Like every device method below, it checks for a pending
     // native error only after the call has returned.
@@ -158,23 +117,6 @@ public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeT
     // stored exception back and this line throws it, so a failed native call surfaces as a managed
     // exception on the calling thread.
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public unsafe double[] autoCalibration() {
-    DoubleArray1 tmp = new DoubleArray1(TTPINVOKE.TimeTaggerSwigImpl_autoCalibration(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    // The managed array is sized from the first dimension reported by the native array. For
-    // example, a size of 3 gives a three-element double[].
-    double[] ret = new double[tmp.getSize(0)];
-    // fixed pins ret, so the GC cannot move it while native code writes through the raw pointer.
-    // This pinning is why the method is marked unsafe.
-    fixed(double* ptr = ret) {
-      tmp.get((IntPtr)ptr);
-    }
-    // Releases the native buffer as soon as the copy is done, rather than waiting for
-    // finalization. Unlike most members, this method is not virtual.
-    tmp.Dispose();
-    return ret;
   }
 
   /// <summary>
@@ -563,12 +505,6 @@ public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeT
     return ret;
   }
 
-  public bool isChannelRegistered(int channel) {
-    bool ret = TTPINVOKE.TimeTaggerSwigImpl_isChannelRegistered(swigCPtr, channel);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
   /// <summary>
   /// Boolean setter and getter pair forwarded as is.
   /// </summary>
@@ -656,31 +592,9 @@ public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeT
     return (long[])ret;
   }
 
-  /// <summary>
-  /// The two arrays are converted separately, one for trigger channels and one for filtered
-  /// channels. The matching getters below return each list on its own.
-  /// </summary>
-  public virtual void setConditionalFilter(int[] trigger, int[] filtered) {
-    TTPINVOKE.TimeTaggerSwigImpl_setConditionalFilter(swigCPtr, IntVector.getCPtr(trigger), IntVector.getCPtr(filtered));
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
   public virtual void clearConditionalFilter() {
     TTPINVOKE.TimeTaggerSwigImpl_clearConditionalFilter(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public virtual int[] getConditionalFilterTrigger() {
-    // The native IntVector is wrapped with ownership and then cast to int[].
-    IntVector ret = new IntVector(TTPINVOKE.TimeTaggerSwigImpl_getConditionalFilterTrigger(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return (int[])ret;
-  }
-
-  public virtual int[] getConditionalFilterFiltered() {
-    IntVector ret = new IntVector(TTPINVOKE.TimeTaggerSwigImpl_getConditionalFilterFiltered(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return (int[])ret;
   }
 
   /// <summary>
@@ -703,12 +617,6 @@ public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeT
   /// </summary>
   public virtual long getOverflows() {
     long ret = TTPINVOKE.TimeTaggerSwigImpl_getOverflows(swigCPtr);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  public virtual long getOverflowsAndClear() {
-    long ret = TTPINVOKE.TimeTaggerSwigImpl_getOverflowsAndClear(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -759,13 +667,6 @@ public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeT
   public virtual void disableReferenceClock() {
     TTPINVOKE.TimeTaggerSwigImpl_disableReferenceClock(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public virtual ReferenceClockState getReferenceClockState() {
-    // As with getSoftwareClockState, the returned wrapper owns the native state object.
-    ReferenceClockState ret = new ReferenceClockState(TTPINVOKE.TimeTaggerSwigImpl_getReferenceClockState(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
   }
 
   /// <summary>
@@ -865,31 +766,12 @@ public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeT
     return ret;
   }
 
-  public virtual double[] getDACRange() {
-    // Wrapped with ownership, then cast to a managed double[].
-    DoubleVector ret = new DoubleVector(TTPINVOKE.TimeTaggerSwigImpl_getDACRange(swigCPtr), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return (double[])ret;
-  }
-
-  public virtual double[] getTriggerLevelRange(int channel) {
-    DoubleVector ret = new DoubleVector(TTPINVOKE.TimeTaggerSwigImpl_getTriggerLevelRange(swigCPtr, channel), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return (double[])ret;
-  }
-
   /// <summary>
   /// ChannelEdge is sent as an int. The parameterless overload calls a separate entry point and
   /// passes no type.
   /// </summary>
   public virtual int[] getChannelList(ChannelEdge type) {
     IntVector ret = new IntVector(TTPINVOKE.TimeTaggerSwigImpl_getChannelList__SWIG_0(swigCPtr, (int)type), true);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    return (int[])ret;
-  }
-
-  public virtual int[] getChannelList() {
-    IntVector ret = new IntVector(TTPINVOKE.TimeTaggerSwigImpl_getChannelList__SWIG_1(swigCPtr), true);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     return (int[])ret;
   }
@@ -956,11 +838,6 @@ public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeT
   /// </summary>
   public virtual void setTestSignal(int channel, bool enabled) {
     TTPINVOKE.TimeTaggerSwigImpl_setTestSignal__SWIG_0(swigCPtr, channel, enabled);
-    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public virtual void setTestSignal(int[] channel, bool enabled) {
-    TTPINVOKE.TimeTaggerSwigImpl_setTestSignal__SWIG_1(swigCPtr, IntVector.getCPtr(channel), enabled);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -1042,6 +919,51 @@ public class TimeTaggerSwigImpl : TimeTagger, TimeTaggerBase, IDisposable, TimeT
   public virtual double getInternalClockTrim() {
     double ret = TTPINVOKE.TimeTaggerSwigImpl_getInternalClockTrim(swigCPtr);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual long[,] getInputCounters() {
+    LongLongArray2 arr = new LongLongArray2(TTPINVOKE.TimeTaggerSwigImpl_getInputCounters(swigCPtr), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    long[,] ret = new long[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (long* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
+    return ret;
+  }
+
+  public virtual double[,] getInputCountrates(long count_window) {
+    DoubleArray2 arr = new DoubleArray2(TTPINVOKE.TimeTaggerSwigImpl_getInputCountrates__SWIG_0(swigCPtr, count_window), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    double[,] ret = new double[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (double* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
+    return ret;
+  }
+
+  public virtual double[,] getInputCountrates() {
+    DoubleArray2 arr = new DoubleArray2(TTPINVOKE.TimeTaggerSwigImpl_getInputCountrates__SWIG_1(swigCPtr), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    double[,] ret = new double[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (double* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
+    return ret;
+  }
+
+  public virtual ulong[,] getDistributionCount() {
+    LongLongArray2 arr = new LongLongArray2(TTPINVOKE.TimeTaggerSwigImpl_getDistributionCount(swigCPtr), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    ulong[,] ret = new ulong[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (ulong* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
+    return ret;
+  }
+
+  public virtual double[,] getDistributionPSecs() {
+    DoubleArray2 arr = new DoubleArray2(TTPINVOKE.TimeTaggerSwigImpl_getDistributionPSecs(swigCPtr), true);
+    if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
+    double[,] ret = new double[arr.getSize(0), arr.getSize(1)];
+    unsafe { fixed (double* p = ret) arr.get((IntPtr)p); }
+    arr.Dispose();
     return ret;
   }
 
