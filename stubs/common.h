@@ -55,6 +55,7 @@ template <class T> struct Array : Object {
 const int32_t CHANNEL_UNUSED = -134217728;
 
 struct Tagger;
+struct Group;
 
 // Base of every measurement and virtual channel: gets the tag blocks of its tagger.
 struct Iterator : Object {
@@ -64,8 +65,10 @@ struct Iterator : Object {
   int64_t stop_after = -1;  // capture duration at which startFor stops, or -1
   std::vector<int> channels;
   std::string config = "{}";
+  Group* group = nullptr;  // the SynchronizedMeasurements it belongs to, if any
 
-  explicit Iterator(Tagger* t);
+  // Measurements created on the proxy tagger of a SynchronizedMeasurements join that group.
+  explicit Iterator(void* tagger);
   ~Iterator() override;
   // Subclasses call this at the end of their constructor: it registers and starts.
   void finish_init(bool autostart = true);
@@ -81,6 +84,7 @@ struct Iterator : Object {
   virtual void clear_impl() {}
   virtual void on_start() {}
   virtual void on_stop() {}
+  virtual void pre_stop() {}
   // Virtual channels add tags to the block before the measurements see it.
   virtual bool is_virtual_channel() const { return false; }
 };
@@ -106,6 +110,8 @@ struct Tagger : Object {
   std::set<int> filter_trigger, filter_filtered;
   std::map<int, bool> filter_armed;
   int next_virtual_channel = 1000;
+  Tagger* parent = nullptr;  // a proxy's real tagger
+  Group* group = nullptr;    // a proxy's group
   int32_t test_signal_divider = 8;
   int test_signal_source = 0;
   uint64_t hw_buffer_size = 64 << 20;
@@ -133,8 +139,16 @@ struct Tagger : Object {
   std::chrono::steady_clock::time_point t_start = std::chrono::steady_clock::now();
 };
 
-Tagger* as_tagger(void* p);  // null gives an error
+Tagger* as_tagger(void* p);  // null gives an error; a proxy gives its real tagger
 Iterator* as_iterator(void* p);
 std::vector<int>& ivec(void* p);
 std::vector<int64_t>& llvec(void* p);
+// Tags in the stand-in's own dump file format (see flow.cpp).
+struct Reader;
+Reader* open_reader(const std::vector<std::string>& files);  // null after an IO error
+bool read_tag(Reader* r, Tag& t);
+int64_t reader_start(Reader* r);
+void close_reader(Reader* r);
+void group_join(Group* g, Iterator* it);
+void group_leave(Group* g, Iterator* it);
 extern std::recursive_mutex g_mutex;  // guards the set of live taggers and loggers

@@ -367,17 +367,21 @@ std::string Tagger::configuration() {
 
 Tagger* as_tagger(void* p) {
   if (!p) tt_error(TT_ARGUMENT_ERROR, "tagger is null");
-  return static_cast<Tagger*>(p);
+  Tagger* t = static_cast<Tagger*>(p);
+  return t && t->parent ? t->parent : t;
 }
 
 // ---- iterators -----------------------------------------------------------------------------
 
-Iterator::Iterator(Tagger* t) : tagger(t) {}
+Iterator::Iterator(void* t) : tagger(as_tagger(t)) {
+  if (t && static_cast<Tagger*>(t)->kind == Tagger::Proxy) group = static_cast<Tagger*>(t)->group;
+}
 
 Iterator::~Iterator() { detach(); }
 
 void Iterator::detach() {
   std::lock_guard<std::recursive_mutex> l(g_mutex);
+  if (group) group_leave(group, this);
   if (!tagger) return;
   std::lock_guard<std::recursive_mutex> l2(tagger->mutex);
   auto& v = tagger->iterators;
@@ -393,7 +397,8 @@ void Iterator::finish_init(bool autostart) {
   for (int c : channels)
     if (tagger->ch.count(c)) tagger->ch[c].registrations++;
   tagger->iterators.push_back(this);
-  if (autostart && !is_virtual_channel()) start();
+  if (group) group_join(group, this);  // the group starts it
+  else if (autostart && !is_virtual_channel()) start();
 }
 
 void Iterator::start() {
@@ -422,6 +427,7 @@ void Iterator::stop() {
   std::unique_lock<std::recursive_mutex> l;
   if (tagger) l = std::unique_lock<std::recursive_mutex>(tagger->mutex);
   if (running) {
+    pre_stop();
     running = false;
     stop_after = -1;
     on_stop();
@@ -431,8 +437,8 @@ void Iterator::stop() {
 void Iterator::clear() {
   std::unique_lock<std::recursive_mutex> l;
   if (tagger) l = std::unique_lock<std::recursive_mutex>(tagger->mutex);
+  if (stop_after >= 0) stop_after -= capture;  // a startFor run keeps its remaining duration
   capture = 0;
-  if (stop_after >= 0) stop_after = -1, running = false;
   clear_impl();
 }
 
