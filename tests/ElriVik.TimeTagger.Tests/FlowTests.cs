@@ -78,8 +78,9 @@ public class FlowTests {
     string file = Path.Combine(Path.GetTempPath(), "flow-test.ttbin");
     ulong written;
     using (TimeTagger tagger = TT.createTimeTagger()) {
-      tagger.setTestSignal(new[] { 1, 2 }, true);
       using (var writer = new FileWriter(tagger, file, new[] { 1, 2 })) {
+        writer.stop();  // it starts on creation; only the startFor run below is written
+        tagger.setTestSignal(new[] { 1, 2 }, true);
         writer.setMaxFileSize(40000);  // splits the dump into a series of files
         writer.startFor(30 * Ms);
         writer.waitUntilFinished();

@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using ElriVik.TimeTagger;
+using Xunit;
+
+namespace ElriVik.TimeTagger.Tests {
+
+// Jobs 6 and 7: measurements computed from the test signal, which ticks every 10 us on each
+// enabled channel, channel n at n ns into the period.
+public class MeasurementTests {
+  const long Ms = 1_000_000_000, Us = 1_000_000;
+  static readonly int Unused = TT.CHANNEL_UNUSED;
+
+  static void Run(IteratorBase m, long duration) {
+    m.startFor(duration);
+    Assert.True(m.waitUntilFinished(5000 * Ms));
+  }
+
+  [Fact]
+  public void CountingMeasurements() {
+    using (TimeTagger tagger = TT.createTimeTagger()) {
+      tagger.setTestSignal(new[] { 1, 2 }, true);
+      tagger.setEventDivider(2, 10);  // a marker on channel 2 every 100 us
+      var rate = new Countrate(tagger, new[] { 1, 2 });
+      var counter = new Counter(tagger, new[] { 1, 2 }, Ms, 5);
+      var between = new CountBetweenMarkers(tagger, 1, 2, Unused, 4);
+      Run(rate, 10 * Ms);
+      Assert.Equal(new long[] { 1000, 100 }, rate.getCountsTotal());
+      Assert.Equal(new[] { 1e5, 1e4 }, rate.getData());
+
+      Run(counter, 10 * Ms);
+      CounterData data = counter.getDataObject(true);
+      Assert.Equal(new long[] { 5, 6, 7, 8, 9 }.Select(i => i * Ms), data.getIndex());  // rolling: the last 5 of 10 bins
+      Assert.Equal(5u, data.dropped_bins);
+      Assert.Equal(new ulong[] { 1000, 100 }, counter.getDataTotalCounts());
+      Assert.Equal(0u, counter.getDataObject(true).size);  // remove handed them out
+
+      Run(between, 10 * Ms);
+      Assert.True(between.ready());
+      Assert.Equal(new[] { 10, 10, 10, 10 }, between.getData());
+      Assert.Equal(new[] { 100 * Us, 100 * Us, 100 * Us, 100 * Us }, between.getBinWidths());
+    }
+  }
+
+  [Fact]
+  public void TimingHistograms() {
+    using (TimeTagger tagger = TT.createTimeTagger()) {
+      tagger.setTestSignal(new[] { 1, 2 }, true);
+      var correlation = new Correlation(tagger, 1, 2, 100, 100);  // -5 ns .. 5 ns
+      var histogram = new Histogram(tagger, 2, 1, 100, 100);
+      var differences = new TimeDifferences(tagger, 2, 1, 1, Unused, 100, 100, 4);
+      Run(correlation, 10 * Ms);
+      int[] c = correlation.getData();
+      Assert.Equal(1000, c[60]);  // channel 2 comes 1 ns after channel 1
+      Assert.Equal(1000, c.Sum());
+      Assert.Equal(1000L, correlation.getIndex()[60]);
+      Assert.Equal(1e5, correlation.getDataNormalized()[60], 1);  // 1000 counts over 1000 * 1000 * 100 ps / 10 ms
+
+      Run(histogram, 10 * Ms);
+      Assert.Equal(1000, histogram.getData()[10]);
+      Assert.Equal(1000L, histogram.getIndex()[10]);
+
+      differences.setMaxCounts(10);
+      Run(differences, 10 * Ms);
+      Assert.True(differences.ready());
+      Assert.Equal(10UL, differences.getCounts());
+      Assert.Equal(10 % 4, differences.getHistogramIndex());  // each start steps to the next histogram
+    }
+  }
+
+  [Fact]
+  public void BinEdgesAndEmptyInput() {
+    using (TimeTagger tagger = TT.createTimeTagger()) {
+      tagger.setTestSignal(new[] { 1, 2 }, true);
+      var oneBin = new Histogram(tagger, 2, 1, 1000, 1);  // [0, 1 ns): a click exactly 1 ns later is out
+      var twoBins = new Histogram(tagger, 2, 1, 1000, 2);
+      var window = new Correlation(tagger, 1, 2, 1000, 2);  // [-1 ns, 1 ns): +1 ns is out
+      var idle = new Correlation(tagger, 3, 4, 1000, 2);
+      var idleRate = new Countrate(tagger, new[] { 3 });
+      foreach (IteratorBase m in new IteratorBase[] { oneBin, twoBins, window, idle, idleRate }) Run(m, 2 * Ms);
+      Assert.Equal(new[] { 0 }, oneBin.getData());
+      Assert.Equal(new[] { 0, 200 }, twoBins.getData());
+      Assert.Equal(new[] { 0, 0 }, window.getData());
+      Assert.Equal(new[] { 0.0, 0.0 }, idle.getDataNormalized());
+      Assert.Equal(new[] { 0.0 }, idleRate.getData());
+    }
+  }
+
+  [Fact]
+  public void BadArgumentsRaise() {
+    using (TimeTagger tagger = TT.createTimeTagger()) {
+      Assert.Throws<ArgumentException>(() => new Histogram(tagger, 1, 2, 0, 10));
+      Assert.Throws<ArgumentException>(() => new Counter(tagger, new[] { 1 }, Ms, 0));
+      Assert.Throws<ArgumentException>(() => new Correlation(tagger, 1, 42));
+      Assert.Throws<ArgumentException>(() => new Histogram(tagger, 1).startFor(-1));
+    }
+  }
+}
+}
