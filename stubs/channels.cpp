@@ -200,20 +200,20 @@ struct RateTrigger : VirtualChannel {
   int64_t window;
   std::deque<int64_t> recent;
   bool above = false, inject = false;
-  int64_t last_time = 0;
   RateTrigger(void* t, int i, double r, double h, int64_t w) : VirtualChannel(t), input(i), reference(r), hysteresis(h), window(w) {}
   double rate() const { return recent.size() / (window * 1e-12); }
-  void produce(const std::vector<Tag>& in, int64_t begin, int64_t, std::vector<Tag>& out) override {
+  void produce(const std::vector<Tag>& in, int64_t begin, int64_t end, std::vector<Tag>& out) override {
     if (inject) emit(out, outputs[above ? 0 : 1], begin), inject = false;
     for (const Tag& t : in) {
       if (t.type != TAG_TIME || t.channel != input) continue;
       recent.push_back(t.time);
       while (recent.front() <= t.time - window) recent.pop_front();
-      last_time = t.time;
       if (!above && rate() > reference + hysteresis) above = true, emit(out, outputs[0], t.time);
-      // The rate only falls when tags stop coming, so it is looked at on every tag and block end.
       if (above && rate() < reference - hysteresis) above = false, emit(out, outputs[1], t.time);
     }
+    // The rate also falls when tags stop coming, so it is looked at again at the block end.
+    while (!recent.empty() && recent.front() <= end - window) recent.pop_front();
+    if (above && rate() < reference - hysteresis) above = false, emit(out, outputs[1], end - 1);
   }
 };
 
@@ -235,28 +235,27 @@ struct SingleTag : VirtualChannel {
 // Once, delay ps after creation and for length ps, the tags are lost as in an overflow.
 struct Overflow : VirtualChannel {
   int64_t from = -1, delay, length;
+  bool begun = false, ended = false;
+  uint32_t missed = 0;
   Overflow(void* t, int64_t d, int64_t l) : VirtualChannel(t), delay(d), length(l) {}
   void produce(const std::vector<Tag>&, int64_t, int64_t, std::vector<Tag>&) override {}
   void next(std::vector<Tag>& tags, int64_t begin, int64_t end) override {
     if (from < 0) from = begin + delay;
-    int64_t to = from + length;
-    if (end <= from || begin > to) return;
+    if (ended || end <= from) return;
     std::vector<Tag> kept;
-    uint16_t missed = 0;
-    if (from >= begin) kept.push_back(Tag{TAG_OVERFLOW_BEGIN, 0, 0, 0, from});
+    auto mark = [&](int64_t time) {
+      if (!begun && from <= time) kept.push_back(Tag{TAG_OVERFLOW_BEGIN, 0, 0, 0, from}), begun = true;
+      if (begun && !ended && from + length <= time) {
+        kept.push_back(Tag{TAG_MISSED, 0, (uint16_t)std::min<uint32_t>(missed, 65535), 0, from + length});
+        kept.push_back(Tag{TAG_OVERFLOW_END, 0, 0, 0, from + length}), ended = true;
+      }
+    };
     for (const Tag& t : tags) {
-      if (t.time >= from && t.time < to) {
-        missed++;
-        continue;
-      }
-      if (t.time >= to && to < end && (kept.empty() || kept.back().type != TAG_OVERFLOW_END) && t.time >= to) {
-        if (missed) kept.push_back(Tag{TAG_MISSED, 0, missed, 0, to});
-        kept.push_back(Tag{TAG_OVERFLOW_END, 0, 0, 0, to});
-        missed = 0;
-      }
-      kept.push_back(t);
+      mark(t.time);
+      if (begun && !ended) missed++;
+      else kept.push_back(t);
     }
-    if (to >= begin && to < end && (kept.empty() || kept.back().time < to)) kept.push_back(Tag{TAG_OVERFLOW_END, 0, missed, 0, to});
+    mark(end - 1);
     tags.swap(kept);
   }
 };

@@ -8,7 +8,7 @@ namespace ElriVik.TimeTagger.Tests {
 // Job 9: virtual channels on the test signal (every 10 us, channel n at n ns into the period),
 // read by measurements on their new channel numbers.
 public class ChannelTests {
-  const long Ms = 1_000_000_000;
+  const long Ms = 1_000_000_000, Us = 1_000_000;
 
   static void Run(IteratorBase m, long duration) {
     m.startFor(duration);
@@ -71,6 +71,33 @@ public class ChannelTests {
       int[] data = histogram.getData();
       Assert.InRange(data[0], 690, 1000);  // each delayed tag falls on a later tag of channel 1
       Assert.Equal(data[0], data.Sum());
+    }
+  }
+
+  [Fact]
+  public void DerivedTagsAndTriggers() {
+    using (TimeTagger tagger = TT.createTimeTagger()) {
+      tagger.setTestSignal(new[] { 1, -1 }, true);  // the falling edge -1 comes 5 us after 1
+      var cfd = new ConstantFractionDiscriminator(tagger, new[] { 1 }, 6 * Us);
+      var single = new SyntheticSingleTag(tagger);
+      var trigger = new TriggerOnCountrate(tagger, 2, 5e4, 1e3, Ms);  // 2 ticks at 1e5 /s
+      var lost = new OverflowInjector(tagger, 5 * Ms, Ms);
+      var middle = new Histogram(tagger, cfd.getChannels()[0], 1, Us, 10);
+      var rate = new Countrate(tagger, new[] { single.getChannel(), trigger.getChannelAbove(), trigger.getChannelBelow(), 1 });
+      rate.startFor(10 * Ms);
+      tagger.setTestSignal(2, true);
+      single.trigger();
+      single.trigger();
+      Assert.True(rate.waitUntilFinished(5000 * Ms));
+      Assert.Equal(new long[] { 2, 1, 0, 900 }, rate.getCountsTotal());  // 1 ms of channel 1 lost to the overflow
+      Assert.True(trigger.isAbove());
+      tagger.setTestSignal(2, false);
+      Run(rate, 10 * Ms);
+      Assert.Equal(1L, rate.getCountsTotal()[2]);  // the rate fell without further tags
+      Run(middle, 10 * Ms);
+      int[] data = middle.getData();
+      Assert.InRange(data[2], 999, 1000);  // halfway to the falling edge: 2.5 us; the last may end after the run
+      Assert.Equal(data[2], data.Sum());
     }
   }
 

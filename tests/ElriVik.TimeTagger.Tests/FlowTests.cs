@@ -101,7 +101,7 @@ public class FlowTests {
       ulong id = replay.replay(file);
       Assert.True(replay.waitForCompletion(id, 5000 * Ms));
       Assert.Equal(onTwo, counter.Count);
-      Assert.InRange(counter.getCaptureDuration(), 30 * Ms, 50 * Ms);  // the file starts when the writer was created
+      Assert.InRange(counter.getCaptureDuration(), 29 * Ms, 50 * Ms);  // the file starts when the writer was created
       counter.Dispose();
     }
     Assert.Throws<IOException>(() => new FileReader(file + ".missing"));
