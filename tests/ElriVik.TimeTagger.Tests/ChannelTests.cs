@@ -81,15 +81,15 @@ public class ChannelTests {
       var cfd = new ConstantFractionDiscriminator(tagger, new[] { 1 }, 6 * Us);
       var single = new SyntheticSingleTag(tagger);
       var trigger = new TriggerOnCountrate(tagger, 2, 5e4, 1e3, Ms);  // 2 ticks at 1e5 /s
-      var lost = new OverflowInjector(tagger, 5 * Ms, Ms);
+      var lost = new OverflowInjector(tagger, 20 * Ms, Ms);
       var middle = new Histogram(tagger, cfd.getChannels()[0], 1, Us, 10);
       var rate = new Countrate(tagger, new[] { single.getChannel(), trigger.getChannelAbove(), trigger.getChannelBelow(), 1 });
-      rate.startFor(10 * Ms);
+      rate.startFor(40 * Ms);
       tagger.setTestSignal(2, true);
       single.trigger();
       single.trigger();
       Assert.True(rate.waitUntilFinished(5000 * Ms));
-      Assert.Equal(new long[] { 2, 1, 0, 900 }, rate.getCountsTotal());  // 1 ms of channel 1 lost to the overflow
+      Assert.Equal(new long[] { 2, 1, 0, 3900 }, rate.getCountsTotal());  // 1 ms of channel 1 lost to the overflow
       Assert.True(trigger.isAbove());
       tagger.setTestSignal(2, false);
       Run(rate, 10 * Ms);
