@@ -56,6 +56,7 @@ const int32_t CHANNEL_UNUSED = -134217728;
 
 struct Tagger;
 struct Group;
+struct Server;
 
 // Base of every measurement and virtual channel: gets the tag blocks of its tagger.
 struct Iterator : Object {
@@ -112,6 +113,7 @@ struct Tagger : Object {
   int next_virtual_channel = 1000;
   Tagger* parent = nullptr;  // a proxy's real tagger
   Group* group = nullptr;    // a proxy's group
+  Server* server = nullptr;  // serves this tagger's tags over TCP (network.cpp)
   int32_t test_signal_divider = 8;
   int test_signal_source = 0;
   uint64_t hw_buffer_size = 64 << 20;
@@ -151,4 +153,7 @@ int64_t reader_start(Reader* r);
 void close_reader(Reader* r);
 void group_join(Group* g, Iterator* it);
 void group_leave(Group* g, Iterator* it);
+// Hands a block of this tagger's tags to the clients of its server; ends the server.
+void server_send(Server* s, const std::vector<Tag>& tags, int64_t t0, int64_t t1);
+void server_stop(Tagger* t);
 extern std::recursive_mutex g_mutex;  // guards the set of live taggers and loggers

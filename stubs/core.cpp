@@ -241,6 +241,7 @@ Tagger::Tagger(Kind k, std::string s) : kind(k), serial(std::move(s)) {
 
 Tagger::~Tagger() {
   stop_worker();
+  server_stop(this);
   std::lock_guard<std::recursive_mutex> l(g_mutex);
   std::lock_guard<std::recursive_mutex> l2(mutex);
   for (Iterator* it : iterators) it->tagger = nullptr;
@@ -311,6 +312,7 @@ void Tagger::process(std::vector<Tag>& tags, int64_t t0, int64_t t1) {
     tags.swap(kept);
   }
   for (const Tag& t : tags) counts[t.channel]++;
+  if (server) server_send(server, tags, t0, t1);
   std::vector<Iterator*> its = iterators;
   for (Iterator* it : its) {
     if (std::find(iterators.begin(), iterators.end(), it) == iterators.end()) continue;

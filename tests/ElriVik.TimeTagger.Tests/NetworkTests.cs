@@ -1,0 +1,60 @@
+using System;
+using System.Threading;
+using ElriVik.TimeTagger;
+using Xunit;
+
+namespace ElriVik.TimeTagger.Tests {
+
+// Job 3: a simulated tagger served over TCP on this machine and used through a network tagger.
+public class NetworkTests {
+  const long Ms = 1_000_000_000;
+
+  static void Run(IteratorBase m, long duration) {
+    m.startFor(duration);
+    Assert.True(m.waitUntilFinished(5000 * Ms));
+  }
+
+  [Fact]
+  public void NetworkTaggerCountsServedTags() {
+    using (TimeTagger served = TT.createTimeTagger()) {
+      served.setTestSignal(1, true);
+      served.startServer(AccessMode.Control);  // the default port
+      Assert.Contains("localhost", TT.scanTimeTaggerServers());
+      Assert.Contains(served.getSerial(), TT.getTimeTaggerServerInfo("localhost"));
+      using (TimeTaggerNetwork tagger = TT.createTimeTaggerNetwork("localhost")) {
+        Assert.True(tagger.isConnected());
+        tagger.setTestSignal(2, true);  // a Control server takes the client's settings
+        tagger.sync();
+        var rate = new Countrate(tagger, new[] { 1, 2 });
+        Thread.Sleep(50);
+        Run(rate, 10 * Ms);
+        Assert.Equal(new long[] { 1000, 1000 }, rate.getCountsTotal());
+        Assert.True(served.getTestSignal(2));
+      }
+    }
+  }
+
+  [Fact]
+  public void ListenModeAndChannelExposure() {
+    using (TimeTagger served = TT.createTimeTagger()) {
+      served.setTestSignal(new[] { 1, 2 }, true);
+      served.startServer(AccessMode.Listen, new[] { 1 }, 41202);
+      using (TimeTaggerNetwork tagger = TT.createTimeTaggerNetwork("localhost:41202")) {
+        TimeTaggerServer server = tagger.getServers()[0];
+        Assert.Equal(AccessMode.Listen, server.getAccessMode());
+        Assert.Equal("localhost:41202", server.getAddress());
+        Assert.Throws<ArgumentException>(() => new Countrate(tagger, new[] { 2 }));  // not exposed
+        tagger.setTestSignal(1, false);
+        var rate = new Countrate(tagger, new[] { 1 });
+        Run(rate, 10 * Ms);
+        Assert.Equal(1000L, rate.getCountsTotal()[0]);  // a Listen server keeps its own settings
+        Assert.True(tagger.getTestSignal(1));
+      }
+      served.stopServer();
+      Assert.False(served.isServerRunning());
+    }
+    Assert.ThrowsAny<Exception>(() => TT.createTimeTaggerNetwork("localhost:41202"));  // no server there
+  }
+}
+
+}
