@@ -215,11 +215,6 @@ struct Overflow : VirtualChannel {
   }
 };
 
-struct ChannelGate : Object {
-  int open, close, initial;
-  ChannelGate(int o, int c, int i) : open(o), close(c), initial(i) {}
-};
-
 }  // namespace
 
 // ---- entry points --------------------------------------------------------------------------

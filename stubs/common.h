@@ -54,6 +54,12 @@ template <class T> struct Array : Object {
 
 const int32_t CHANNEL_UNUSED = -134217728;
 
+// A gate on a channel of a measurement: opened by a tag on open, closed by one on close.
+struct ChannelGate : Object {
+  int open, close, initial;
+  ChannelGate(int o, int c, int i) : open(o), close(c), initial(i) {}
+};
+
 struct Tagger;
 struct Group;
 struct Server;

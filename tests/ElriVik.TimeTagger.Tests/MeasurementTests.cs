@@ -69,6 +69,32 @@ public class MeasurementTests {
   }
 
   [Fact]
+  public void LogCustomAndMultiDimensionalHistograms() {
+    using (TimeTagger tagger = TT.createTimeTagger()) {
+      tagger.setTestSignal(new[] { 1, 2, 3 }, true);
+      var log = new HistogramLogBins(tagger, 2, 1, -10, -8, 2);  // edges 100 ps, 1 ns, 10 ns
+      var custom = new HistogramCustomBins(tagger, 3, 1, new long[] { 0, 1000, 2000, 2001 });
+      var twoD = new Histogram2D(tagger, 1, 2, 3, 1000, 1000, 4, 4);
+      var nD = new HistogramND(tagger, 1, new[] { 2, 3 }, new long[] { 1000, 1000 }, new[] { 4, 4 });
+      var heralded = new HeraldedG2(tagger, 2, 3, 1, 5000, 100, 100);
+      foreach (IteratorBase m in new IteratorBase[] { log, custom, twoD, nD, heralded }) Run(m, 10 * Ms);
+      Assert.Equal(new long[] { 100, 1000, 10000 }, log.getBinEdges());
+      Assert.Equal(new ulong[] { 0, 1000 }, log.getData());  // a 1 ns click falls on the edge: the upper bin
+      Assert.Equal(new ulong[] { 0, 0, 1000 }, custom.getData());
+      Histogram2DData plane = twoD.getDataObject();
+      Assert.Equal(new ulong[] { 0, 1000, 0, 0 }, plane.getHistogram1D(0));
+      Assert.Equal(new ulong[] { 0, 0, 1000, 0 }, plane.getHistogram1D(1));
+      Assert.Equal(1000, nD.getData()[1 * 4 + 2]);
+      (int[] values, long[] dims) = nD.getDataObject().getData();
+      Assert.Equal(new long[] { 4, 4 }, dims);
+      Assert.Equal(1000, values.Sum());
+      HeraldedG2Data g2 = heralded.getDataObject();
+      Assert.Equal(1000L, g2.getIndex()[60]);  // signal 2 comes 1 ns after signal 1
+      Assert.Equal(1.0, g2.getG2()[60], 2);
+    }
+  }
+
+  [Fact]
   public void BinEdgesAndEmptyInput() {
     using (TimeTagger tagger = TT.createTimeTagger()) {
       tagger.setTestSignal(new[] { 1, 2 }, true);
@@ -93,6 +119,9 @@ public class MeasurementTests {
       Assert.Throws<ArgumentException>(() => new Counter(tagger, new[] { 1 }, Ms, 0));
       Assert.Throws<ArgumentException>(() => new Correlation(tagger, 1, 42));
       Assert.Throws<ArgumentException>(() => new Histogram(tagger, 1).startFor(-1));
+      Assert.Throws<ArgumentException>(() => new HistogramLogBins(tagger, 1, 2, -8, -9, 10));
+      Assert.Throws<ArgumentException>(() => new HistogramCustomBins(tagger, 1, 2, new long[] { 5, 5 }));
+      Assert.Throws<ArgumentException>(() => new HistogramND(tagger, 1, new[] { 2 }, new long[] { 1, 1 }, new[] { 4 }));
     }
   }
 }
