@@ -215,6 +215,34 @@ struct Overflow : VirtualChannel {
   }
 };
 
+// After a trigger tag, the first pulse from a front edge to a rear edge: its height, slope times
+// its length, sorts it between the thresholds (ascending): below the first is below range, above
+// the last above range, else photon channel k between thresholds k and k + 1. The tag lands at the
+// front edge. A pulse that ends later than max_signal_delay after the trigger is dropped.
+struct PhotonArrival : VirtualChannel {
+  int trigger, front, rear;
+  double slope;
+  std::vector<double> thresholds;
+  int64_t max_delay, last_trigger = -1, pulse = -1;
+  PhotonArrival(void* t, int tr, int f, int r, double s, std::vector<double> th, int64_t d) : VirtualChannel(t), trigger(tr), front(f), rear(r), slope(s), thresholds(th), max_delay(d) {}
+  int n_photon_channels() const { return std::max<int>(0, (int)thresholds.size() - 1); }
+  void produce(const std::vector<Tag>& in, int64_t, int64_t, std::vector<Tag>& out) override {
+    for (const Tag& t : in) {
+      if (t.type != TAG_TIME) continue;
+      if (t.channel == trigger) last_trigger = t.time, pulse = -1;
+      if (t.channel == front && last_trigger >= 0 && pulse < 0) pulse = t.time;
+      if (t.channel != rear || pulse < 0) continue;
+      if (t.time - last_trigger <= max_delay) {
+        double height = slope * double(t.time - pulse);
+        int k = int(std::upper_bound(thresholds.begin(), thresholds.end(), height) - thresholds.begin());
+        int n = n_photon_channels();
+        emit(out, k == 0 ? outputs[n + 1] : k == (int)thresholds.size() ? outputs[n] : outputs[k - 1], pulse);
+      }
+      last_trigger = pulse = -1;
+    }
+  }
+};
+
 }  // namespace
 
 // ---- entry points --------------------------------------------------------------------------
@@ -343,3 +371,37 @@ EXPORT void* CSharp_new_ChannelGate__SWIG_1(int32_t a1, int32_t a2) { return CSh
 EXPORT int32_t CSharp_ChannelGate_gate_open_channel_get(void* a1) { return static_cast<ChannelGate*>(a1)->open; }
 EXPORT int32_t CSharp_ChannelGate_gate_close_channel_get(void* a1) { return static_cast<ChannelGate*>(a1)->close; }
 EXPORT int32_t CSharp_ChannelGate_initial_get(void* a1) { return static_cast<ChannelGate*>(a1)->initial; }
+
+// Photon channels first, then the above-range and the below-range channel.
+EXPORT void* CSharp_new_PhotonNumberArrivalTime(void* a1, int32_t a2, int32_t a3, int32_t a4, double a5, void* a6, int64_t a7) {
+  auto& th = static_cast<Vec<double>*>(a6)->v;
+  if (th.empty() || !std::is_sorted(th.begin(), th.end()) || a7 <= 0) {
+    tt_error(TT_ARGUMENT_ERROR, "thresholds must be given in rising order and max_signal_delay be positive");
+    return nullptr;
+  }
+  return make<PhotonArrival>(a1, {a2, a3, a4}, th.size() + 1, a2, a3, a4, a5, th, a7);
+}
+EXPORT void* CSharp_PhotonNumberArrivalTime_getPhotonChannels(void* a1) {
+  auto* m = as<PhotonArrival>(a1);
+  return int_vector(std::vector<int>(m->outputs.begin(), m->outputs.begin() + m->n_photon_channels()));
+}
+EXPORT int32_t CSharp_PhotonNumberArrivalTime_getAboveRangeChannel(void* a1) { auto* m = as<PhotonArrival>(a1); return m->outputs[m->n_photon_channels()]; }
+EXPORT int32_t CSharp_PhotonNumberArrivalTime_getBelowRangeChannel(void* a1) { auto* m = as<PhotonArrival>(a1); return m->outputs[m->n_photon_channels() + 1]; }
+EXPORT double CSharp_PhotonNumberArrivalTime_getSlope(void* a1) { VC(PhotonArrival); return m->slope; }
+EXPORT void CSharp_PhotonNumberArrivalTime_setSlope(void* a1, double a2) { VC(PhotonArrival); m->slope = a2; }
+EXPORT int64_t CSharp_PhotonNumberArrivalTime_getMaxSignalDelay(void* a1) { VC(PhotonArrival); return m->max_delay; }
+EXPORT void CSharp_PhotonNumberArrivalTime_setMaxSignalDelay(void* a1, int64_t a2) { VC(PhotonArrival); m->max_delay = a2; }
+EXPORT void* CSharp_PhotonNumberArrivalTime_getThresholds(void* a1) {
+  VC(PhotonArrival);
+  auto* r = new Vec<double>();
+  r->v = m->thresholds;
+  return r;
+}
+// The number of thresholds stays, as the channels were made for it.
+EXPORT void CSharp_PhotonNumberArrivalTime_setThresholds(void* a1, SpanInput a2) {
+  VC(PhotonArrival);
+  const double* p = static_cast<const double*>(a2.data);
+  std::vector<double> th(p, p + a2.size);
+  if (th.size() != m->thresholds.size() || !std::is_sorted(th.begin(), th.end())) return tt_error(TT_ARGUMENT_ERROR, "as many thresholds as before, in rising order");
+  m->thresholds = th;
+}

@@ -1,6 +1,6 @@
 // STAND-IN for the native time-tagger library (see common.h): the other timing histograms (log and
-// custom bins, 2D and ND, StartStop, TimeDifferencesND, HeraldedG2, CorrelationPairs) and Sampler,
-// computed from the tags. Defaults as in measurements.cpp: bin width 1000 ps, 1000 bins.
+// custom bins, 2D and ND, StartStop, TimeDifferencesND, HeraldedG2, CorrelationPairs), Sampler and
+// Scope, computed from the tags. Defaults as in measurements.cpp: bin width 1000 ps, 1000 bins.
 #include <cmath>
 #include <deque>
 #include "measurements.h"
@@ -301,6 +301,41 @@ struct Sampler : Measurement {
   void clear_impl() override { rows.clear(), std::fill(counts.begin(), counts.end(), 0); }
 };
 
+// After a trigger tag, for window_size ps, the level changes of each event channel: a tag on c
+// is a rise (HIGH), one on -c a fall (LOW), timed from the trigger. n_traces triggers in a row are
+// kept, at most n_max_events events a channel.
+struct Scope : Measurement {
+  struct Event {
+    int64_t time;
+    int32_t state, pad;
+  };
+  std::vector<int> inputs;
+  int trigger;
+  int64_t window;
+  int n_traces, n_max;
+  std::vector<std::vector<Event>> data;
+  int64_t trigger_time = -1;
+  int traces = 0;
+  Scope(void* t, std::vector<int> in, int tr, int64_t w, int n, int mx) : Measurement(t), inputs(in), trigger(tr), window(w), n_traces(n), n_max(mx), data(in.size()) {}
+  void next(std::vector<Tag>& tags, int64_t, int64_t end) override {
+    for (const Tag& t : tags) {
+      if (t.type != TAG_TIME) continue;
+      if (trigger_time >= 0 && t.time - trigger_time >= window) trigger_time = -1;
+      if (trigger_time >= 0)
+        for (size_t i = 0; i < inputs.size(); i++)
+          if ((t.channel == inputs[i] || t.channel == -inputs[i]) && (int)data[i].size() < n_max)
+            data[i].push_back(Event{t.time - trigger_time, t.channel == inputs[i] ? 1 : 2, 0});
+      if (t.channel == trigger && trigger_time < 0 && traces < n_traces) trigger_time = t.time, traces++;
+    }
+    if (trigger_time >= 0 && end - trigger_time >= window) trigger_time = -1;
+  }
+  void clear_impl() override {
+    for (auto& d : data) d.clear();
+    trigger_time = -1, traces = 0;
+  }
+  bool ready() const { return traces >= n_traces && trigger_time < 0; }
+};
+
 bool check(bool ok, const char* message) {
   if (!ok) tt_error(TT_ARGUMENT_ERROR, message);
   return ok;
@@ -479,3 +514,26 @@ EXPORT void* CSharp_new_Sampler(void* a1, int32_t a2, void* a3, uint32_t a4) {
   all.push_back(a2);
   return create<Sampler>(a1, all, a2, ivec(a3), a4);
 }
+
+EXPORT void* CSharp_new_Scope__SWIG_0(void* a1, void* a2, int32_t a3, int64_t a4, int32_t a5, int32_t a6) {
+  if (!positive(a4, "window_size") || !positive(a5, "n_traces") || !positive(a6, "n_max_events")) return nullptr;
+  std::vector<int> all = ivec(a2);
+  all.push_back(a3);
+  return create<Scope>(a1, all, ivec(a2), a3, a4, a5, a6);
+}
+EXPORT void* CSharp_new_Scope__SWIG_1(void* a1, void* a2, int32_t a3, int64_t a4, int32_t a5) { return CSharp_new_Scope__SWIG_0(a1, a2, a3, a4, a5, 1000); }
+EXPORT void* CSharp_new_Scope__SWIG_2(void* a1, void* a2, int32_t a3, int64_t a4) { return CSharp_new_Scope__SWIG_0(a1, a2, a3, a4, 1, 1000); }
+EXPORT void* CSharp_new_Scope__SWIG_3(void* a1, void* a2, int32_t a3) { return CSharp_new_Scope__SWIG_0(a1, a2, a3, 1000000000, 1, 1000); }
+EXPORT void* CSharp_Scope_getData(void* a1) {
+  READ(Scope);
+  auto* r = new Vec<std::vector<Scope::Event>>();
+  r->v = m->data;
+  return r;
+}
+EXPORT int64_t CSharp_Scope_getWindowSize(void* a1) { READ(Scope); return m->window; }
+EXPORT int CSharp_Scope_ready(void* a1) { READ(Scope); return m->ready(); }
+EXPORT int32_t CSharp_Scope_triggered(void* a1) { READ(Scope); return m->traces; }
+#define EVV static_cast<Vec<std::vector<Scope::Event>>*>(a1)->v
+EXPORT int32_t CSharp_EventVectorVector_size(void* a1) { return (int32_t)EVV.size(); }
+EXPORT int32_t CSharp_EventVectorVector_itemSize(void* a1, int32_t a2) { return (int32_t)EVV.at(a2).size(); }
+EXPORT void CSharp_EventVectorVector_get(void* a1, int32_t a2, void* a3) { memcpy(a3, EVV.at(a2).data(), EVV.at(a2).size() * sizeof(Scope::Event)); }

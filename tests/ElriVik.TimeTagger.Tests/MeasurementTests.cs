@@ -95,6 +95,26 @@ public class MeasurementTests {
   }
 
   [Fact]
+  public void ScopeAndPhotonNumberArrivalTime() {
+    using (TimeTagger tagger = TT.createTimeTagger()) {
+      tagger.setTestSignal(new[] { 1, -1, 2, -2 }, true);  // -n falls 5 us after n
+      var photons = new PhotonNumberArrivalTime(tagger, 1, 2, -2, 1e-6, new[] { 1.0, 4.0, 6.0 }, 10 * Us);  // 5 us pulses: height 5
+      var scope = new Scope(tagger, new[] { 1 }, 2, 20 * Us);
+      int[] channels = photons.getPhotonChannels();
+      var rate = new Countrate(tagger, new[] { channels[0], channels[1], photons.getAboveRangeChannel(), photons.getBelowRangeChannel() });
+      Run(rate, 10 * Ms);
+      long[] n = rate.getCountsTotal();  // a pulse is known at its rear edge: one may cross the run's edges
+      Assert.Equal(0, n[0] + n[2] + n[3]);
+      Assert.InRange(n[1], 999, 1001);
+      Run(scope, 10 * Ms);
+      Assert.True(scope.ready());
+      Event[] trace = scope.getData()[0];
+      Assert.Equal(new[] { 4_999_000L, 9_999_000, 14_999_000, 19_999_000 }, trace.Select(e => e.time));
+      Assert.Equal(new[] { State.LOW, State.HIGH, State.LOW, State.HIGH }, trace.Select(e => e.state));
+    }
+  }
+
+  [Fact]
   public void BinEdgesAndEmptyInput() {
     using (TimeTagger tagger = TT.createTimeTagger()) {
       tagger.setTestSignal(new[] { 1, 2 }, true);
