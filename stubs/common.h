@@ -60,6 +60,17 @@ struct ChannelGate : Object {
   ChannelGate(int o, int c, int i) : open(o), close(c), initial(i) {}
 };
 
+// A software or reference clock: follows the period of the tags on its input channel against the
+// ideal one and is locked while their mean is within 1 % of it; ideal_clock_channel ticks ideally.
+struct ClockState : Object {
+  bool enabled = false, is_locked = false, is_synchronized = false;
+  int input_channel = CHANNEL_UNUSED, ideal_clock_channel = CHANNEL_UNUSED, synchronization_channel = CHANNEL_UNUSED, event_divider = 1;
+  int64_t clock_period = 0, last_ideal_clock_event = 0, synchronization_offset = 0, last_tag = -1;
+  double averaging_periods = 1000, period_error = 0, phase_error_estimation = 0, mean_period = 0;
+  uint32_t error_counter = 0;
+  void observe(std::vector<Tag>& tags);
+};
+
 struct Tagger;
 struct Group;
 struct Server;
@@ -120,6 +131,7 @@ struct Tagger : Object {
   Tagger* parent = nullptr;  // a proxy's real tagger
   Group* group = nullptr;    // a proxy's group
   Server* server = nullptr;  // serves this tagger's tags over TCP (network.cpp)
+  ClockState software_clock, reference_clock;
   int32_t test_signal_divider = 8;
   int test_signal_source = 0;
   uint64_t hw_buffer_size = 64 << 20;

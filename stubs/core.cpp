@@ -313,6 +313,9 @@ void Tagger::process(std::vector<Tag>& tags, int64_t t0, int64_t t1) {
   }
   for (const Tag& t : tags) counts[t.channel]++;
   if (server) server_send(server, tags, t0, t1);
+  size_t n_tags = tags.size();
+  software_clock.observe(tags), reference_clock.observe(tags);
+  if (tags.size() != n_tags) std::stable_sort(tags.begin(), tags.end(), [](const Tag& a, const Tag& b) { return a.time < b.time; });
   std::vector<Iterator*> its = iterators;
   for (Iterator* it : its) {
     if (std::find(iterators.begin(), iterators.end(), it) == iterators.end()) continue;
@@ -765,3 +768,111 @@ EXPORT void* CSharp_TimeTaggerSwigImpl_getInputCounters(void* a1) {
   r->shape = {TG->ch.size(), 2};
   return r;
 }
+
+// ---- software and reference clock ----------------------------------------------------------
+
+// Each input tag adds a tick of the ideal clock on ideal_clock_channel.
+void ClockState::observe(std::vector<Tag>& tags) {
+  if (!enabled) return;
+  std::vector<Tag> ticks;
+  for (const Tag& t : tags) {
+    if (t.type != TAG_TIME) continue;
+    if (t.channel == synchronization_channel) is_synchronized = true, last_ideal_clock_event = t.time + synchronization_offset;
+    if (t.channel != input_channel) continue;
+    if (last_tag < 0) {
+      last_tag = last_ideal_clock_event = t.time;
+      continue;
+    }
+    double p = double(t.time - last_tag) / event_divider;
+    mean_period = mean_period == 0 ? p : mean_period + (p - mean_period) / averaging_periods;
+    if (std::abs(p - clock_period) > clock_period / 10.0) error_counter++;
+    last_ideal_clock_event += clock_period * event_divider;
+    period_error = mean_period - clock_period;
+    phase_error_estimation = double(t.time - last_ideal_clock_event);
+    is_locked = std::abs(period_error) < clock_period / 100.0;
+    last_tag = t.time;
+    ticks.push_back(Tag{TAG_TIME, 0, 0, ideal_clock_channel, last_ideal_clock_event});
+  }
+  tags.insert(tags.end(), ticks.begin(), ticks.end());
+}
+
+static void start_clock(void* a1, ClockState& c, bool wait) {
+  Tagger* t = as_tagger(a1);
+  auto until = std::chrono::steady_clock::now() + std::chrono::seconds(2);
+  while (wait) {
+    {
+      std::lock_guard<std::recursive_mutex> l(t->mutex);
+      if (c.is_locked || !c.enabled) return;
+    }
+    if (std::chrono::steady_clock::now() > until) return tt_error(TT_RUNTIME_ERROR, "the clock did not lock to its input");
+    std::this_thread::sleep_for(std::chrono::milliseconds(2));
+  }
+}
+static bool clock_args(Tagger* t, int channel, double frequency, double averaging) {
+  if (!t) return false;
+  if (!t->valid_channel(channel)) return tt_error(TT_ARGUMENT_ERROR, "channel " + std::to_string(channel) + " is not a valid channel"), false;
+  if (frequency <= 0 || averaging < 1) return tt_error(TT_ARGUMENT_ERROR, "the frequency must be positive and at least one period averaged"), false;
+  return true;
+}
+EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(void* a1, int32_t a2, double a3, double a4, int a5) {
+  Tagger* t = as_tagger(a1);
+  {
+    std::lock_guard<std::recursive_mutex> l(t->mutex);
+    if (!clock_args(t, a2, a3, a4)) return;
+    ClockState c;
+    c.enabled = true, c.input_channel = a2, c.clock_period = (int64_t)std::llround(1e12 / a3), c.averaging_periods = a4;
+    c.ideal_clock_channel = t->software_clock.ideal_clock_channel != CHANNEL_UNUSED ? t->software_clock.ideal_clock_channel : t->new_virtual_channel();
+    t->software_clock = c;
+  }
+  start_clock(a1, t->software_clock, a5 != 0);
+}
+EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_1(void* a1, int32_t a2, double a3, double a4) { CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(a1, a2, a3, a4, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_2(void* a1, int32_t a2, double a3) { CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(a1, a2, a3, 1000, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_3(void* a1, int32_t a2) { CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(a1, a2, 10e6, 1000, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_disableSoftwareClock(void* a1) { LOCK; TG->software_clock.enabled = false, TG->software_clock.is_locked = false; }
+EXPORT void* CSharp_TimeTaggerSwigImpl_getSoftwareClockState(void* a1) { LOCK; return new ClockState(TG->software_clock); }
+
+EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(void* a1, int32_t a2, double a3, double a4, int32_t a5, int64_t a6, int a7) {
+  Tagger* t = as_tagger(a1);
+  {
+    std::lock_guard<std::recursive_mutex> l(t->mutex);
+    if (!clock_args(t, a2, a3, a4)) return;
+    if (a5 != CHANNEL_UNUSED && !t->valid_channel(a5)) return tt_error(TT_ARGUMENT_ERROR, "channel " + std::to_string(a5) + " is not a valid channel");
+    ClockState c;
+    c.enabled = true, c.input_channel = a2, c.clock_period = (int64_t)std::llround(1e12 / a3), c.averaging_periods = a4;
+    c.synchronization_channel = a5, c.synchronization_offset = a6, c.event_divider = (int)t->channel(a2).divider;
+    c.ideal_clock_channel = t->reference_clock.ideal_clock_channel != CHANNEL_UNUSED ? t->reference_clock.ideal_clock_channel : t->new_virtual_channel();
+    t->reference_clock = c;
+  }
+  start_clock(a1, t->reference_clock, a7 != 0);
+}
+EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_1(void* a1, int32_t a2, double a3, double a4, int32_t a5, int64_t a6) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, a3, a4, a5, a6, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_2(void* a1, int32_t a2, double a3, double a4, int32_t a5) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, a3, a4, a5, 0, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_3(void* a1, int32_t a2, double a3, double a4) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, a3, a4, CHANNEL_UNUSED, 0, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_4(void* a1, int32_t a2, double a3) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, a3, 1000, CHANNEL_UNUSED, 0, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_5(void* a1, int32_t a2) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, 10e6, 1000, CHANNEL_UNUSED, 0, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_disableReferenceClock(void* a1) { LOCK; TG->reference_clock.enabled = false, TG->reference_clock.is_locked = false; }
+EXPORT void* CSharp_TimeTaggerSwigImpl_getReferenceClockState(void* a1) { LOCK; return new ClockState(TG->reference_clock); }
+
+EXPORT void* CSharp_new_SoftwareClockState() { return new ClockState(); }
+EXPORT void* CSharp_new_ReferenceClockState() { return new ClockState(); }
+#define CLOCK_FIELD(S, F, T, CT) \
+  EXPORT CT CSharp_##S##_##F##_get(void* a1) { return (CT) static_cast<ClockState*>(a1)->F; } \
+  EXPORT void CSharp_##S##_##F##_set(void* a1, CT a2) { static_cast<ClockState*>(a1)->F = (T)a2; }
+#define BOTH(F, T, CT) CLOCK_FIELD(SoftwareClockState, F, T, CT) CLOCK_FIELD(ReferenceClockState, F, T, CT)
+BOTH(averaging_periods, double, double)
+BOTH(clock_period, int64_t, int64_t)
+BOTH(enabled, bool, int)
+BOTH(error_counter, uint32_t, uint32_t)
+BOTH(ideal_clock_channel, int, int32_t)
+BOTH(is_locked, bool, int)
+BOTH(last_ideal_clock_event, int64_t, int64_t)
+BOTH(period_error, double, double)
+BOTH(phase_error_estimation, double, double)
+CLOCK_FIELD(SoftwareClockState, input_channel, int, int32_t)
+CLOCK_FIELD(ReferenceClockState, is_synchronized, bool, int)
+CLOCK_FIELD(ReferenceClockState, synchronization_channel, int, int32_t)
+CLOCK_FIELD(ReferenceClockState, synchronization_offset, int64_t, int64_t)
+CLOCK_FIELD(ReferenceClockState, event_divider, int, int32_t)
+EXPORT int32_t CSharp_ReferenceClockState_clock_channel_get(void* a1) { return static_cast<ClockState*>(a1)->input_channel; }
+EXPORT void CSharp_ReferenceClockState_clock_channel_set(void* a1, int32_t a2) { static_cast<ClockState*>(a1)->input_channel = a2; }

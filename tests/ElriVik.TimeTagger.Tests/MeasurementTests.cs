@@ -115,6 +115,36 @@ public class MeasurementTests {
   }
 
   [Fact]
+  public void ClockAnalysis() {
+    using (TimeTagger tagger = TT.createTimeTagger()) {
+      tagger.setTestSignal(new[] { 1, 2 }, true);
+      tagger.setSoftwareClock(1, 1e5);  // waits until it locks to the 100 kHz test signal
+      SoftwareClockState clock = tagger.getSoftwareClockState();
+      Assert.True(clock.is_locked);
+      Assert.Equal(10 * Us, clock.clock_period);
+      var ideal = new Histogram(tagger, clock.ideal_clock_channel, 1, 1000, 2);
+      var stability = new FrequencyStability(tagger, 1, new ulong[] { 1, 10 }, 1, 100);
+      var noise = new PhaseNoise(tagger, 1);
+      var pps = new PulsePerSecondMonitor(tagger, 1, new[] { 2 }, "", 10 * Us);  // channel 2 comes 1 ns after 1
+      foreach (IteratorBase m in new IteratorBase[] { ideal, stability, noise, pps }) Run(m, 10 * Ms);
+      Assert.Equal(1000, ideal.getData()[0]);  // the ideal ticks fall on the steady test signal
+      FrequencyStabilityData data = stability.getDataObject();
+      Assert.Equal(new[] { 1e-5, 1e-4 }, data.getTau().Select(t => Math.Round(t, 12)));
+      Assert.All(data.getADEV(), d => Assert.Equal(0, d, 12));
+      Assert.All(data.getTraceFrequencyAbsolute(), f => Assert.Equal(1e5, f, 3));
+      PhaseNoiseData phase = noise.getDataObject();
+      Assert.Equal(1e5, phase.getFrequency(), 3);
+      Assert.Equal(0, phase.getIntegratedJitter(), 15);
+      PulsePerSecondData pulses = pps.getDataObject(true);
+      Assert.InRange(pulses.size, 990u, 1000u);
+      Assert.All(pulses.getStatus(), Assert.True);
+      Assert.All(pulses.getReferenceOffsets(), o => Assert.Equal(0, o, 15));
+      Assert.Equal(0u, pps.getDataObject().size);  // remove handed them out
+      Assert.Throws<ArgumentException>(() => tagger.setSoftwareClock(42));
+    }
+  }
+
+  [Fact]
   public void BinEdgesAndEmptyInput() {
     using (TimeTagger tagger = TT.createTimeTagger()) {
       tagger.setTestSignal(new[] { 1, 2 }, true);
