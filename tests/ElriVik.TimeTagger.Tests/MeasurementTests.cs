@@ -144,6 +144,34 @@ public class MeasurementTests {
     }
   }
 
+  // Counts the frames that FLIM hands to its frameReady callback.
+  class FrameCounter : Flim_internal {
+    public int Frames;
+    public uint[] Last;
+    public FrameCounter(TimeTagger tagger) : base(tagger, 1, 2, 3, 10, 10, 500) {}  // 10 pixels, 10 bins of 500 ps
+    protected override void frameReady(uint number, uint[] data, long[] pixel_begins, long[] pixel_ends, long begin, long end) {
+      Frames++;
+      Last = data;
+    }
+  }
+
+  [Fact]
+  public void FlimFramesFromPixelMarkers() {
+    using (TimeTagger tagger = TT.createTimeTagger()) {
+      tagger.setTestSignal(new[] { 1, 2, 3 }, true);
+      tagger.setEventDivider(3, 10);  // a pixel every 100 us: 10 photons, each 1 ns after its laser pulse
+      var flim = new FrameCounter(tagger);
+      Run(flim, 10 * Ms);
+      Assert.InRange(flim.Frames, 8, 10);
+      Assert.Equal((uint)flim.Frames, flim.getFramesAcquired());
+      Assert.All(Enumerable.Range(0, 100), i => Assert.Equal(i % 10 == 2 ? 10u : 0u, flim.Last[i]));
+      Assert.Equal(Enumerable.Repeat(10f, 10), flim.getReadyFrameIntensity());
+      FlimFrameInfo summed = flim.getSummedFramesEx();
+      Assert.Equal(Enumerable.Repeat(10ul * (ulong)flim.Frames, 10), summed.getSummedCounts());
+      Assert.Throws<ArgumentOutOfRangeException>(() => flim.getReadyFrameEx(1000));
+    }
+  }
+
   [Fact]
   public void BinEdgesAndEmptyInput() {
     using (TimeTagger tagger = TT.createTimeTagger()) {
