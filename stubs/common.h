@@ -7,6 +7,7 @@
 #include <cstdint>
 #include <cstdlib>
 #include <cstring>
+#include <deque>
 #include <map>
 #include <mutex>
 #include <set>
@@ -132,6 +133,11 @@ struct Tagger : Object {
   Group* group = nullptr;    // a proxy's group
   Server* server = nullptr;  // serves this tagger's tags over TCP (network.cpp)
   ClockState software_clock, reference_clock;
+  bool auto_start = true;                   // measurements start when created
+  std::map<std::string, double> settings;   // other device settings, by name (and "name/channel")
+  std::map<std::string, std::string> texts;
+  std::set<int> fpga_exclusive;              // channels whose tags go out over the FPGA link only
+  std::deque<std::pair<int64_t, std::map<int, int64_t>>> count_history;  // counts at block ends
   int32_t test_signal_divider = 8;
   int test_signal_source = 0;
   uint64_t hw_buffer_size = 64 << 20;

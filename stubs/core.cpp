@@ -311,7 +311,11 @@ void Tagger::process(std::vector<Tag>& tags, int64_t t0, int64_t t1) {
     }
     tags.swap(kept);
   }
+  if (!fpga_exclusive.empty())
+    tags.erase(std::remove_if(tags.begin(), tags.end(), [&](const Tag& t) { return t.type == TAG_TIME && fpga_exclusive.count(t.channel); }), tags.end());
   for (const Tag& t : tags) counts[t.channel]++;
+  count_history.emplace_back(t1, counts);
+  while (count_history.size() > 1 && count_history.front().first < t1 - 10000000000000LL) count_history.pop_front();
   if (server) server_send(server, tags, t0, t1);
   size_t n_tags = tags.size();
   software_clock.observe(tags), reference_clock.observe(tags);
@@ -403,7 +407,7 @@ void Iterator::finish_init(bool autostart) {
     if (tagger->ch.count(c)) tagger->ch[c].registrations++;
   tagger->iterators.push_back(this);
   if (group) group_join(group, this);  // the group starts it
-  else if (autostart && !is_virtual_channel()) start();
+  else if (autostart && tagger->auto_start && !is_virtual_channel()) start();
 }
 
 void Iterator::start() {
@@ -876,3 +880,130 @@ CLOCK_FIELD(ReferenceClockState, synchronization_offset, int64_t, int64_t)
 CLOCK_FIELD(ReferenceClockState, event_divider, int, int32_t)
 EXPORT int32_t CSharp_ReferenceClockState_clock_channel_get(void* a1) { return static_cast<ClockState*>(a1)->input_channel; }
 EXPORT void CSharp_ReferenceClockState_clock_channel_set(void* a1, int32_t a2) { static_cast<ClockState*>(a1)->input_channel = a2; }
+
+// ---- other device settings: stored and handed back ------------------------------------------
+
+static double& setting(void* a1, const std::string& name, double fallback = 0) {
+  Tagger* t = as_tagger(a1);
+  if (!t->settings.count(name)) t->settings[name] = fallback;
+  return t->settings[name];
+}
+static std::string per_channel(const char* name, int c) { return std::string(name) + "/" + std::to_string(c); }
+static bool physical(void* a1, int c) {
+  if (as_tagger(a1)->ch.count(c) && c > 0) return true;
+  tt_error(TT_ARGUMENT_ERROR, "channel " + std::to_string(c) + " is not an input channel");
+  return false;
+}
+EXPORT void CSharp_TimeTaggerSwigImpl_setLED(void* a1, uint32_t a2) { LOCK; setting(a1, "led") = a2; }
+EXPORT void CSharp_TimeTaggerSwigImpl_disableLEDs(void* a1, int a2) { LOCK; setting(a1, "leds disabled") = a2 != 0; }
+EXPORT void CSharp_TimeTaggerSwigImpl_setSoundFrequency(void* a1, uint32_t a2) { LOCK; setting(a1, "sound frequency") = a2; }
+EXPORT void CSharp_TimeTaggerSwigImpl_setTimeTaggerNetworkStreamCompression(void* a1, int a2) { LOCK; setting(a1, "stream compression") = a2 != 0; }
+EXPORT void CSharp_TimeTaggerSwigImpl_setStreamBlockSize(void* a1, int32_t a2, int32_t a3) {
+  if (a2 <= 0 || a3 <= 0) return tt_error(TT_ARGUMENT_ERROR, "max_events and max_latency must be positive");
+  LOCK;
+  setting(a1, "block events") = a2, setting(a1, "block latency") = a3;
+}
+EXPORT int32_t CSharp_TimeTaggerSwigImpl_getStreamBlockSizeEvents(void* a1) { LOCK; return (int32_t)setting(a1, "block events", 131072); }
+EXPORT int32_t CSharp_TimeTaggerSwigImpl_getStreamBlockSizeLatency(void* a1) { LOCK; return (int32_t)setting(a1, "block latency", 20); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setHardwareBuffer(void* a1, uint64_t a2, uint64_t a3) {
+  if (a2 > a3) return tt_error(TT_ARGUMENT_ERROR, "the lower threshold must not exceed the upper one");
+  LOCK;
+  setting(a1, "buffer lower") = (double)a2, setting(a1, "buffer upper") = (double)a3;
+}
+EXPORT void* CSharp_TimeTaggerSwigImpl_getHardwareBufferConfig(void* a1) {
+  LOCK;
+  auto* r = new Vec<uint64_t>();
+  r->v = {(uint64_t)setting(a1, "buffer lower", 0), (uint64_t)setting(a1, "buffer upper", (double)TG->hw_buffer_size)};
+  return r;
+}
+// The hardware delay the device compensates for on a channel, while compensation is on.
+EXPORT void CSharp_TimeTaggerSwigImpl_setHardwareDelayCompensationActive(void* a1, int a2) { LOCK; setting(a1, "delay compensation") = a2 != 0; }
+EXPORT int64_t CSharp_TimeTaggerSwigImpl_getHardwareDelayCompensation(void* a1, int32_t a2) {
+  LOCK;
+  Channel& c = TG->channel(a2);
+  return setting(a1, "delay compensation", 1) != 0 ? c.delay_hardware : 0;
+}
+EXPORT void CSharp_TimeTaggerSwigImpl_enableFeedForward(void* a1, const char* a2) { LOCK; TG->texts["feed forward"] = a2 ? a2 : ""; }
+EXPORT void CSharp_TimeTaggerSwigImpl_disableFeedForward(void* a1) { LOCK; TG->texts.erase("feed forward"); }
+EXPORT char* CSharp_TimeTaggerSwigImpl_getFeedForwardConfiguration(void* a1) { LOCK; return tt_str(TG->texts.count("feed forward") ? TG->texts["feed forward"] : ""); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setServerAddress(void* a1, const char* a2) { LOCK; TG->texts["server address"] = a2 ? a2 : ""; }
+EXPORT char* CSharp_TimeTaggerSwigImpl_getServerAddress(void* a1) { LOCK; return tt_str(TG->texts.count("server address") ? TG->texts["server address"] : ""); }
+
+// The FPGA link sends the tags of its channels to a MAC address; exclusive ones no longer reach
+// the software.
+EXPORT void CSharp_TimeTaggerSwigImpl_enableFpgaLink__SWIG_0(void* a1, void* a2, const char* a3, int32_t a4, int a5) {
+  std::string mac = a3 ? a3 : "";
+  unsigned b[6];
+  char end;
+  if (sscanf(mac.c_str(), "%2x:%2x:%2x:%2x:%2x:%2x%c", &b[0], &b[1], &b[2], &b[3], &b[4], &b[5], &end) != 6) return tt_error(TT_ARGUMENT_ERROR, "'" + mac + "' is not a MAC address");
+  if (a4 < 0 || a4 > 1) return tt_error(TT_ARGUMENT_ERROR, "unknown link interface");
+  LOCK;
+  for (int c : ivec(a2))
+    if (!physical(a1, c)) return;
+  TG->fpga_exclusive.clear();
+  if (a5) TG->fpga_exclusive.insert(ivec(a2).begin(), ivec(a2).end());
+  TG->texts["fpga link"] = mac;
+}
+EXPORT void CSharp_TimeTaggerSwigImpl_enableFpgaLink__SWIG_1(void* a1, void* a2, const char* a3, int32_t a4) { CSharp_TimeTaggerSwigImpl_enableFpgaLink__SWIG_0(a1, a2, a3, a4, 0); }
+EXPORT void CSharp_TimeTaggerSwigImpl_enableFpgaLink__SWIG_2(void* a1, void* a2, const char* a3) { CSharp_TimeTaggerSwigImpl_enableFpgaLink__SWIG_0(a1, a2, a3, 0, 0); }
+EXPORT void CSharp_TimeTaggerSwigImpl_disableFpgaLink(void* a1) {
+  LOCK;
+  TG->fpga_exclusive.clear();
+  TG->texts.erase("fpga link");
+}
+
+// Rows of [channel, rate in 1/s] over the last count_window ps (or as much as has passed).
+EXPORT void* CSharp_TimeTaggerSwigImpl_getInputCountrates__SWIG_0(void* a1, int64_t a2) {
+  if (a2 <= 0) return tt_error(TT_ARGUMENT_ERROR, "count_window must be positive"), nullptr;
+  LOCK;
+  Tagger* t = TG;
+  auto* r = new Array<double>();
+  const std::pair<int64_t, std::map<int, int64_t>>* from = nullptr;
+  for (auto& h : t->count_history)
+    if (h.first <= t->time - a2 || !from) from = &h;
+  int64_t span = from ? t->time - from->first : 0;
+  for (auto& kv : t->ch) {
+    int64_t before = from && from->second.count(kv.first) ? from->second.at(kv.first) : 0;
+    r->data.insert(r->data.end(), {(double)kv.first, span > 0 ? (t->counts[kv.first] - before) / (span * 1e-12) : 0});
+  }
+  r->shape = {t->ch.size(), 2};
+  return r;
+}
+EXPORT void* CSharp_TimeTaggerSwigImpl_getInputCountrates__SWIG_1(void* a1) { return CSharp_TimeTaggerSwigImpl_getInputCountrates__SWIG_0(a1, 1000000000000LL); }
+
+// The simulated TDC has one bin of getPsPerClock() ps: every tag of a channel falls in it, and
+// calibration leaves nothing to correct.
+EXPORT void* CSharp_TimeTaggerSwigImpl_getDistributionCount(void* a1) {
+  LOCK;
+  auto* r = new Array<int64_t>();
+  for (auto& kv : TG->ch) r->data.push_back(TG->counts[kv.first]);
+  r->shape = {TG->ch.size(), 1};
+  return r;
+}
+EXPORT void* CSharp_TimeTaggerSwigImpl_getDistributionPSecs(void* a1) {
+  LOCK;
+  return new Array<double>(std::vector<double>(TG->ch.size(), (double)CSharp_TimeTaggerSwigImpl_getPsPerClock(a1)), {TG->ch.size(), 1});
+}
+EXPORT void* CSharp_TimeTaggerSwigImpl_autoCalibration(void* a1) {
+  LOCK;
+  return new Array<double>(std::vector<double>(TG->ch.size(), 0.0));
+}
+
+EXPORT void CSharp_TimeTaggerSwigImpl_xtra_setAutoStart(void* a1, int a2) { LOCK; TG->auto_start = a2 != 0; }
+EXPORT int CSharp_TimeTaggerSwigImpl_xtra_getAutoStart(void* a1) { LOCK; return TG->auto_start; }
+EXPORT void CSharp_TimeTaggerSwigImpl_xtra_setClockAutoSelect(void* a1, int a2) { LOCK; setting(a1, "clock auto select") = a2 != 0; }
+EXPORT int CSharp_TimeTaggerSwigImpl_xtra_getClockAutoSelect(void* a1) { LOCK; return setting(a1, "clock auto select", 1) != 0; }
+EXPORT void CSharp_TimeTaggerSwigImpl_xtra_setClockSource(void* a1, int32_t a2) { LOCK; setting(a1, "clock source") = a2; }
+EXPORT int32_t CSharp_TimeTaggerSwigImpl_xtra_getClockSource(void* a1) { LOCK; return (int32_t)setting(a1, "clock source", 0); }
+EXPORT void CSharp_TimeTaggerSwigImpl_xtra_setClockOut(void* a1, int a2) { LOCK; setting(a1, "clock out") = a2 != 0; }
+EXPORT void CSharp_TimeTaggerSwigImpl_xtra_setFanSpeed__SWIG_0(void* a1, double a2) { LOCK; setting(a1, "fan speed") = a2; }
+EXPORT void CSharp_TimeTaggerSwigImpl_xtra_setFanSpeed__SWIG_1(void* a1) { CSharp_TimeTaggerSwigImpl_xtra_setFanSpeed__SWIG_0(a1, -1); }
+#define CHANNEL_FLAG(SET, GET, KEY, T, CT)                                                                                        \
+  EXPORT void CSharp_TimeTaggerSwigImpl_xtra_##SET(void* a1, int32_t a2, CT a3) { LOCK; if (physical(a1, a2)) setting(a1, per_channel(KEY, a2)) = (double)a3; } \
+  EXPORT T CSharp_TimeTaggerSwigImpl_xtra_##GET(void* a1, int32_t a2) { LOCK; return physical(a1, a2) ? (T)setting(a1, per_channel(KEY, a2)) : (T)0; }
+CHANNEL_FLAG(setAuxOut, getAuxOut, "aux out", int, int)
+CHANNEL_FLAG(setAuxOutSignal, getAuxOutSignalFrequency, "aux out frequency", double, double)
+CHANNEL_FLAG(setAvgRisingFalling, getAvgRisingFalling, "average rising falling", int, int)
+CHANNEL_FLAG(setHighPrioChannel, getHighPrioChannel, "high priority", int, int)
+// The level the channel triggers at: the simulated input sits at its trigger level.
+EXPORT double CSharp_TimeTaggerSwigImpl_xtra_measureTriggerLevel(void* a1, int32_t a2) { LOCK; return TG->channel(a2).trigger_level; }

@@ -6,6 +6,7 @@
 #include <cstdio>
 #include <deque>
 #include <limits>
+#include <tuple>
 #include "common.h"
 
 static std::vector<Tag> on_channels(const std::vector<Tag>& tags, const std::vector<int>& channels) {
@@ -470,6 +471,7 @@ struct VirtualTagger : Tagger {
   int64_t shift = 0, end_time = 0;
   uint64_t next_id = 1, done_id = 0;
   double speed = 1.0;
+  std::vector<std::tuple<std::string, int64_t, int64_t>> appended;  // files for run()
   std::chrono::steady_clock::time_point last = std::chrono::steady_clock::now();
 
   VirtualTagger() : Tagger(Virtual, "virtual") {}
@@ -587,6 +589,37 @@ EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_1(void* a1, const 
 }
 EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_2(void* a1, const char* a2, int64_t a3) { return CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_0(a1, a2, a3, -1, 1); }
 EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_3(void* a1, const char* a2) { return CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_0(a1, a2, 0, -1, 1); }
+// appendFile lists files for run(), which replays them in that order at the given speed.
+EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_appendFile__SWIG_0(void* a1, const char* a2, int64_t a3, int64_t a4, int a5) {
+  VT_OR(0);
+  std::lock_guard<std::recursive_mutex> l(v->mutex);
+  if (a5) v->appended.clear();
+  v->appended.push_back({a2 ? a2 : "", a3, a4});
+  return v->appended.size();
+}
+EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_appendFile__SWIG_1(void* a1, const char* a2, int64_t a3, int64_t a4) { return CSharp_TimeTaggerVirtualSwigImpl_appendFile__SWIG_0(a1, a2, a3, a4, 0); }
+EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_appendFile__SWIG_2(void* a1, const char* a2, int64_t a3) { return CSharp_TimeTaggerVirtualSwigImpl_appendFile__SWIG_0(a1, a2, a3, -1, 0); }
+EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_appendFile__SWIG_3(void* a1, const char* a2) { return CSharp_TimeTaggerVirtualSwigImpl_appendFile__SWIG_0(a1, a2, 0, -1, 0); }
+EXPORT void* CSharp_TimeTaggerVirtualSwigImpl_run__SWIG_0(void* a1, double a2) {
+  auto* ids = new Vec<uint64_t>();
+  VT_OR(ids);
+  std::lock_guard<std::recursive_mutex> l(v->mutex);
+  v->speed = a2;
+  for (auto& f : v->appended) {
+    uint64_t id = v->replay(std::get<0>(f), std::get<1>(f), std::get<2>(f), true);
+    if (!id) break;
+    ids->v.push_back(id);
+  }
+  return ids;
+}
+EXPORT void* CSharp_TimeTaggerVirtualSwigImpl_run__SWIG_1(void* a1) { return CSharp_TimeTaggerVirtualSwigImpl_run__SWIG_0(a1, 1.0); }
+EXPORT void* CSharp_TimeTaggerVirtualSwigImpl_getChannelList(void* a1) {
+  auto* r = new Vec<int>();
+  VT_OR(r);
+  std::lock_guard<std::recursive_mutex> l(v->mutex);
+  for (auto& kv : v->ch) r->v.push_back(kv.first);
+  return r;
+}
 EXPORT void CSharp_TimeTaggerVirtualSwigImpl_stop(void* a1) {
   VT_OR();
   std::lock_guard<std::recursive_mutex> l(v->mutex);

@@ -154,6 +154,7 @@ int connect_to(const std::string& address, std::string& error) {
 struct Server {
   struct Client {
     int fd;
+    std::string peer;  // host:port
     std::deque<std::string> queue;
     std::map<int, std::string> sent;  // settings last sent
     bool lost = false, closed = false;
@@ -311,11 +312,15 @@ EXPORT void CSharp_TimeTaggerSwigImpl_startServer__SWIG_0(void* a1, int32_t a2, 
   }
   s->acceptor = std::thread([s] {
     while (!s->quit) {
-      int fd = accept(s->listen_fd, nullptr, nullptr);
+      sockaddr_storage peer{};
+      socklen_t len = sizeof peer;
+      int fd = accept(s->listen_fd, (sockaddr*)&peer, &len);
       if (fd < 0) break;
       int one = 1;
       setsockopt(fd, IPPROTO_TCP, TCP_NODELAY, &one, sizeof one);
-      s->serve(new Server::Client{fd});
+      char host[NI_MAXHOST] = "", port[NI_MAXSERV] = "";
+      getnameinfo((sockaddr*)&peer, len, host, sizeof host, port, sizeof port, NI_NUMERICHOST | NI_NUMERICSERV);
+      s->serve(new Server::Client{fd, std::string(host) + ":" + port});
     }
   });
   std::lock_guard<std::recursive_mutex> l(t->mutex);
@@ -331,6 +336,19 @@ EXPORT int CSharp_TimeTaggerSwigImpl_isServerRunning(void* a1) {
   if (!t) return 0;
   std::lock_guard<std::recursive_mutex> l(t->mutex);
   return t->server != nullptr;
+}
+
+// The clients connected now, as host:port.
+EXPORT void* CSharp_TimeTaggerSwigImpl_getConnectedClients(void* a1) {
+  auto* r = new Vec<std::string>();
+  Tagger* t = as_tagger(a1);
+  if (!t) return r;
+  std::lock_guard<std::recursive_mutex> l(t->mutex);
+  if (!t->server) return r;
+  std::lock_guard<std::mutex> l2(t->server->m);
+  for (auto* c : t->server->clients)
+    if (!c->closed) r->v.push_back(c->peer);
+  return r;
 }
 
 // ---- client --------------------------------------------------------------------------------

@@ -40,6 +40,27 @@ public class TaggerTests {
   }
 
   [Fact]
+  public void DeviceSettingsActOnTags() {
+    using (TimeTagger tagger = TT.createTimeTagger()) {
+      tagger.setTestSignal(new[] { 1, 2 }, true);
+      tagger.setHardwareBuffer(10, 1000);
+      Assert.Equal(new ulong[] { 10, 1000 }, tagger.getHardwareBufferConfig());
+      tagger.enableFpgaLink(new[] { 2 }, "02:00:00:00:00:01", FpgaLinkInterface.SFPP_10GE, true);  // 2 goes out over the link only
+      tagger.xtra_setAutoStart(false);
+      var rate = new Countrate(tagger, new[] { 1, 2 });
+      System.Threading.Thread.Sleep(20);
+      Assert.Equal(new long[] { 0, 0 }, rate.getCountsTotal());  // not started on creation
+      rate.startFor(10_000_000_000);
+      Assert.True(rate.waitUntilFinished(-1));
+      Assert.Equal(new long[] { 1000, 0 }, rate.getCountsTotal());
+      double[,] rates = tagger.getInputCountrates(10_000_000_000);  // rows of channel, rate
+      int one = Enumerable.Range(0, rates.GetLength(0)).Single(i => rates[i, 0] == 1);
+      Assert.InRange(rates[one, 1], 0.9e5, 1.1e5);
+      Assert.Throws<ArgumentException>(() => tagger.enableFpgaLink(new[] { 1 }, "not a mac"));
+    }
+  }
+
+  [Fact]
   public void BadSerialAndBadChannelRaise() {
     Assert.ThrowsAny<Exception>(() => TT.createTimeTagger("no-such-serial"));
     using (TimeTagger tagger = TT.createTimeTagger()) {
