@@ -80,6 +80,7 @@ struct Server;
 struct Iterator : Object {
   Tagger* tagger = nullptr;
   bool running = false;
+  bool aborted = false;  // abort() stopped it: a waiting waitUntilFinished raises
   int64_t capture = 0;      // ps of data seen while running since the last clear
   int64_t stop_after = -1;  // capture duration at which startFor stops, or -1
   std::vector<int> channels;

@@ -414,6 +414,7 @@ void Iterator::start() {
   std::unique_lock<std::recursive_mutex> l;
   if (tagger) l = std::unique_lock<std::recursive_mutex>(tagger->mutex);
   stop_after = -1;
+  aborted = false;
   if (!running) {
     running = true;
     on_start();
@@ -458,6 +459,11 @@ bool Iterator::waitUntilFinished(int64_t timeout_ps) {
     {
       std::unique_lock<std::recursive_mutex> l;
       if (tagger) l = std::unique_lock<std::recursive_mutex>(tagger->mutex);
+      if (!running && aborted) {
+        aborted = false;
+        tt_error(TT_RUNTIME_ERROR, "AbortError: the measurement was aborted");
+        return false;
+      }
       if (!running || !tagger) return !running;
     }
     if (timeout_ps >= 0 && std::chrono::steady_clock::now() >= until) return false;
@@ -471,7 +477,13 @@ EXPORT void CSharp_IteratorBase_start(void* a1) { as_iterator(a1)->start(); }
 EXPORT void CSharp_IteratorBase_startFor__SWIG_0(void* a1, int64_t a2, int a3) { as_iterator(a1)->startFor(a2, a3); }
 EXPORT void CSharp_IteratorBase_startFor__SWIG_1(void* a1, int64_t a2) { as_iterator(a1)->startFor(a2, true); }
 EXPORT void CSharp_IteratorBase_stop(void* a1) { as_iterator(a1)->stop(); }
-EXPORT void CSharp_IteratorBase_abort(void* a1) { as_iterator(a1)->stop(); }
+EXPORT void CSharp_IteratorBase_abort(void* a1) {
+  Iterator* it = as_iterator(a1);
+  std::unique_lock<std::recursive_mutex> l;
+  if (it->tagger) l = std::unique_lock<std::recursive_mutex>(it->tagger->mutex);
+  it->aborted = it->running;
+  it->stop();
+}
 EXPORT void CSharp_IteratorBase_clear(void* a1) { as_iterator(a1)->clear(); }
 EXPORT int CSharp_IteratorBase_isRunning(void* a1) { return as_iterator(a1)->running; }
 EXPORT int CSharp_IteratorBase_waitUntilFinished__SWIG_0(void* a1, int64_t a2) { return as_iterator(a1)->waitUntilFinished(a2); }
@@ -1007,3 +1019,10 @@ CHANNEL_FLAG(setAvgRisingFalling, getAvgRisingFalling, "average rising falling",
 CHANNEL_FLAG(setHighPrioChannel, getHighPrioChannel, "high priority", int, int)
 // The level the channel triggers at: the simulated input sits at its trigger level.
 EXPORT double CSharp_TimeTaggerSwigImpl_xtra_measureTriggerLevel(void* a1, int32_t a2) { LOCK; return TG->channel(a2).trigger_level; }
+
+// The error a waitUntilFinished call sees when another thread aborts the iterator: its message.
+EXPORT void* CSharp_new_IteratorBase_AbortError(const char* a1) {
+  auto* e = new Vec<std::string>();
+  e->v.push_back(a1 ? a1 : "");
+  return e;
+}

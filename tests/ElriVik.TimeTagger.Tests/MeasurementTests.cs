@@ -200,6 +200,12 @@ public class MeasurementTests {
       Assert.Throws<ArgumentException>(() => new HistogramLogBins(tagger, 1, 2, -8, -9, 10));
       Assert.Throws<ArgumentException>(() => new HistogramCustomBins(tagger, 1, 2, new long[] { 5, 5 }));
       Assert.Throws<ArgumentException>(() => new HistogramND(tagger, 1, new[] { 2 }, new long[] { 1, 1 }, new[] { 4 }));
+      var aborted = new Histogram(tagger, 1);
+      aborted.startFor(1000 * Ms);
+      var waiting = System.Threading.Tasks.Task.Run(() => aborted.waitUntilFinished());
+      System.Threading.Thread.Sleep(20);
+      aborted.abort();  // the waiting thread sees an error, not a finished run
+      Assert.ThrowsAny<Exception>(() => waiting.GetAwaiter().GetResult());
     }
   }
 }
