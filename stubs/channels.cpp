@@ -243,6 +243,30 @@ struct PhotonArrival : VirtualChannel {
   }
 };
 
+// A tag at each idler tag that has a signal tag within the window around it (HeraldedG2).
+struct Heralded : VirtualChannel {
+  int idler;
+  std::vector<int> signals;
+  int64_t window, last_signal = -1;
+  std::deque<int64_t> idlers;  // waiting for a later signal
+  Heralded(void* t, int i, std::vector<int> s, int64_t w) : VirtualChannel(t), idler(i), signals(s), window(w) {}
+  void produce(const std::vector<Tag>& in, int64_t, int64_t, std::vector<Tag>& out) override {
+    for (const Tag& t : in) {
+      if (t.type != TAG_TIME) continue;
+      while (!idlers.empty() && idlers.front() < t.time - window) idlers.pop_front();
+      if (t.channel == idler) {
+        if (last_signal >= 0 && t.time - last_signal <= window) emit(out, outputs[0], t.time);
+        else idlers.push_back(t.time);
+      }
+      if (index_of(signals, t.channel) < (int)signals.size()) {
+        last_signal = t.time;
+        for (int64_t h : idlers) emit(out, outputs[0], h);
+        idlers.clear();
+      }
+    }
+  }
+};
+
 }  // namespace
 
 // ---- entry points --------------------------------------------------------------------------
@@ -404,4 +428,10 @@ EXPORT void CSharp_PhotonNumberArrivalTime_setThresholds(void* a1, SpanInput a2)
   std::vector<double> th(p, p + a2.size);
   if (th.size() != m->thresholds.size() || !std::is_sorted(th.begin(), th.end())) return tt_error(TT_ARGUMENT_ERROR, "as many thresholds as before, in rising order");
   m->thresholds = th;
+}
+
+Iterator* heralded_channel(void* tagger, int idler, int signal_1, int signal_2, int64_t window, int& channel) {
+  auto* it = static_cast<Iterator*>(make<Heralded>(tagger, {idler, signal_1, signal_2}, 1, idler, std::vector<int>{signal_1, signal_2}, window));
+  channel = it ? static_cast<VirtualChannel*>(it)->outputs[0] : CHANNEL_UNUSED;
+  return it;
 }

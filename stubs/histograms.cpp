@@ -208,7 +208,13 @@ struct HeraldedG2 : Measurement {
   std::vector<uint64_t> counts;
   std::deque<std::pair<Tag, bool>> recent;  // the tags of the last two windows; idlers: done yet
   uint64_t heralds = 0, heralded1 = 0, heralded2 = 0;
+  Iterator* coincidences = nullptr;  // its coincidence channel
+  int coincidence_channel = CHANNEL_UNUSED;
   HeraldedG2(void* t, int a, int b, int i, int64_t w, int64_t bw, int n) : Measurement(t), s1(a), s2(b), idler(i), window(w), binwidth(bw), n_bins(n), counts(n) {}
+  ~HeraldedG2() override {
+    detach();
+    delete coincidences;
+  }
   void next(std::vector<Tag>& tags, int64_t, int64_t) override {
     for (const Tag& t : tags) {
       if (t.type != TAG_TIME || (t.channel != s1 && t.channel != s2 && t.channel != idler)) continue;
@@ -482,8 +488,11 @@ EXPORT void CSharp_TimeDifferencesND_setMaxRollovers(void* a1, void* a2) {
 
 EXPORT void* CSharp_new_HeraldedG2__SWIG_0(void* a1, int32_t a2, int32_t a3, int32_t a4, int64_t a5, int64_t a6, int32_t a7) {
   if (!positive(a5, "coincidence_window") || !positive(a6, "binwidth") || !positive(a7, "n_bins")) return nullptr;
-  return create<HeraldedG2>(a1, {a2, a3, a4}, a2, a3, a4, a5, a6, a7);
+  auto* m = static_cast<HeraldedG2*>(static_cast<Iterator*>(create<HeraldedG2>(a1, {a2, a3, a4}, a2, a3, a4, a5, a6, a7)));
+  if (m) m->coincidences = heralded_channel(a1, a4, a2, a3, a5, m->coincidence_channel);
+  return m ? static_cast<Iterator*>(m) : nullptr;
 }
+EXPORT int32_t CSharp_HeraldedG2_getCoincidenceChannel(void* a1) { return as<HeraldedG2>(a1)->coincidence_channel; }
 EXPORT void* CSharp_new_HeraldedG2__SWIG_1(void* a1, int32_t a2, int32_t a3, int32_t a4, int64_t a5, int64_t a6) { return CSharp_new_HeraldedG2__SWIG_0(a1, a2, a3, a4, a5, a6, 1000); }
 EXPORT void* CSharp_new_HeraldedG2__SWIG_2(void* a1, int32_t a2, int32_t a3, int32_t a4, int64_t a5) { return CSharp_new_HeraldedG2__SWIG_0(a1, a2, a3, a4, a5, 1000, 1000); }
 EXPORT void* CSharp_HeraldedG2_getDataObject(void* a1) {

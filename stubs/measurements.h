@@ -44,3 +44,6 @@ struct Measurement : Iterator {
   using Iterator::Iterator;
   ~Measurement() override { detach(); }
 };
+
+// The virtual channel of HeraldedG2's heralded coincidences (channels.cpp); channel gets its number.
+Iterator* heralded_channel(void* tagger, int idler, int signal_1, int signal_2, int64_t window, int& channel);

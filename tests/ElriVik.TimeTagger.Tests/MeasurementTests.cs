@@ -77,7 +77,8 @@ public class MeasurementTests {
       var twoD = new Histogram2D(tagger, 1, 2, 3, 1000, 1000, 4, 4);
       var nD = new HistogramND(tagger, 1, new[] { 2, 3 }, new long[] { 1000, 1000 }, new[] { 4, 4 });
       var heralded = new HeraldedG2(tagger, 2, 3, 1, 5000, 100, 100);
-      foreach (IteratorBase m in new IteratorBase[] { log, custom, twoD, nD, heralded }) Run(m, 10 * Ms);
+      var heralds = new Countrate(tagger, new[] { heralded.getCoincidenceChannel() });
+      foreach (IteratorBase m in new IteratorBase[] { log, custom, twoD, nD, heralded, heralds }) Run(m, 10 * Ms);
       Assert.Equal(new long[] { 100, 1000, 10000 }, log.getBinEdges());
       Assert.Equal(new ulong[] { 0, 1000 }, log.getData());  // a 1 ns click falls on the edge: the upper bin
       Assert.Equal(new ulong[] { 0, 0, 1000 }, custom.getData());
@@ -91,6 +92,7 @@ public class MeasurementTests {
       HeraldedG2Data g2 = heralded.getDataObject();
       Assert.Equal(1000L, g2.getIndex()[60]);  // signal 2 comes 1 ns after signal 1
       Assert.Equal(1.0, g2.getG2()[60], 2);
+      Assert.InRange(heralds.getCountsTotal()[0], 999, 1001);  // every idler tag has its signals
     }
   }
 
