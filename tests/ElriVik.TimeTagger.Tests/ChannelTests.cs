@@ -2,19 +2,13 @@ using System;
 using System.Linq;
 using ElriVik.TimeTagger;
 using Xunit;
+using static ElriVik.TimeTagger.Tests.Timing;
 
 namespace ElriVik.TimeTagger.Tests {
 
 // Job 9: virtual channels on the test signal (every 10 us, channel n at n ns into the period),
 // read by measurements on their new channel numbers.
 public class ChannelTests {
-  const long Ms = 1_000_000_000, Us = 1_000_000;
-
-  static void Run(IteratorBase m, long duration) {
-    m.startFor(duration);
-    Assert.True(m.waitUntilFinished(5000 * Ms));
-  }
-
   [Fact]
   public void VirtualChannelsFollowTheirInputs() {
     using (TimeTagger tagger = TT.createTimeTagger()) {

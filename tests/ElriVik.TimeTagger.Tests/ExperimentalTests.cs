@@ -3,19 +3,12 @@ using System.Linq;
 using ElriVik.TimeTagger;
 using ElriVik.TimeTagger.Experimental;
 using Xunit;
+using static ElriVik.TimeTagger.Tests.Timing;
 
 namespace ElriVik.TimeTagger.Tests {
 
 // Job 15: simulated signals on the test signal (every 10 us, channel n at n ns into the period).
 public class ExperimentalTests {
-  const long Ms = 1_000_000_000, Us = 1_000_000;
-  static readonly int Unused = TT.CHANNEL_UNUSED;
-
-  static void Run(IteratorBase m, long duration) {
-    m.startFor(duration);
-    Assert.True(m.waitUntilFinished(5000 * Ms));
-  }
-
   [Fact]
   public void GeneratorsAndTransformsMakeTags() {
     using (TimeTagger tagger = TT.createTimeTagger()) {

@@ -2,20 +2,13 @@ using System;
 using System.Linq;
 using ElriVik.TimeTagger;
 using Xunit;
+using static ElriVik.TimeTagger.Tests.Timing;
 
 namespace ElriVik.TimeTagger.Tests {
 
 // Jobs 6 and 7: measurements computed from the test signal, which ticks every 10 us on each
 // enabled channel, channel n at n ns into the period.
 public class MeasurementTests {
-  const long Ms = 1_000_000_000, Us = 1_000_000;
-  static readonly int Unused = TT.CHANNEL_UNUSED;
-
-  static void Run(IteratorBase m, long duration) {
-    m.startFor(duration);
-    Assert.True(m.waitUntilFinished(5000 * Ms));
-  }
-
   [Fact]
   public void CountingMeasurements() {
     using (TimeTagger tagger = TT.createTimeTagger()) {

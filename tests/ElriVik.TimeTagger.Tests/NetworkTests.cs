@@ -2,18 +2,12 @@ using System;
 using System.Threading;
 using ElriVik.TimeTagger;
 using Xunit;
+using static ElriVik.TimeTagger.Tests.Timing;
 
 namespace ElriVik.TimeTagger.Tests {
 
 // Job 3: a simulated tagger served over TCP on this machine and used through a network tagger.
 public class NetworkTests {
-  const long Ms = 1_000_000_000;
-
-  static void Run(IteratorBase m, long duration) {
-    m.startFor(duration);
-    Assert.True(m.waitUntilFinished(5000 * Ms));
-  }
-
   [Fact]
   public void NetworkTaggerCountsServedTags() {
     using (TimeTagger served = TT.createTimeTagger()) {
