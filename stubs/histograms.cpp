@@ -213,6 +213,7 @@ struct HeraldedG2 : Measurement {
   HeraldedG2(void* t, int a, int b, int i, int64_t w, int64_t bw, int n) : Measurement(t), s1(a), s2(b), idler(i), window(w), binwidth(bw), n_bins(n), counts(n) {}
   ~HeraldedG2() override {
     detach();
+    if (coincidences) coincidences->detach();
     delete coincidences;
   }
   void next(std::vector<Tag>& tags, int64_t, int64_t) override {

@@ -102,6 +102,12 @@ public class FlowTests {
       Assert.True(replay.waitForCompletion(id, 5000 * Ms));
       Assert.Equal(onTwo, counter.Count);
       Assert.InRange(counter.getCaptureDuration(), 29 * Ms, 50 * Ms);  // the file starts when the writer was created
+      replay.appendFile(file, 0, -1, true);
+      replay.appendFile(file);
+      ulong[] ids = replay.run(-1);  // both, one after the other
+      Assert.Equal(2, ids.Length);
+      Assert.True(replay.waitForCompletion(ids[1], 5000 * Ms));
+      Assert.Equal(3 * onTwo, counter.Count);
       counter.Dispose();
     }
     Assert.Throws<IOException>(() => new FileReader(file + ".missing"));
