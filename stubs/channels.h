@@ -8,7 +8,6 @@ struct VirtualChannel : Iterator {
   std::vector<int> outputs;
   std::vector<Tag> pending;  // tags made for later blocks
   using Iterator::Iterator;
-  ~VirtualChannel() override { detach(); }
   bool is_virtual_channel() const override { return true; }
   // Makes the new tags that follow from the input tags of one block.
   virtual void produce(const std::vector<Tag>& in, int64_t begin, int64_t end, std::vector<Tag>& out) = 0;

@@ -166,6 +166,9 @@ struct Tagger : Object {
   std::chrono::steady_clock::time_point t_start = std::chrono::steady_clock::now();
 };
 
+// Deletes o; an iterator leaves its tagger first, so that the worker never calls one that is
+// half destroyed. The delete_X entry points and the owners of inner iterators use it.
+void destroy(Object* o);
 Tagger* as_tagger(void* p);  // null gives an error; a proxy gives its real tagger
 Iterator* as_iterator(void* p);
 std::vector<int>& ivec(void* p);

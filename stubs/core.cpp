@@ -388,6 +388,11 @@ Iterator::Iterator(void* t) : tagger(as_tagger(t)) {
 
 Iterator::~Iterator() { detach(); }
 
+void destroy(Object* o) {
+  if (auto* it = dynamic_cast<Iterator*>(o)) it->detach();
+  delete o;
+}
+
 void Iterator::detach() {
   std::lock_guard<std::recursive_mutex> l(g_mutex);
   if (group) group_leave(group, this);

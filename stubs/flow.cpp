@@ -51,7 +51,6 @@ Custom::Custom(void* t) : Iterator(t) {
   g_custom.push_back(this);
 }
 Custom::~Custom() {
-  detach();
   std::lock_guard<std::recursive_mutex> l(g_mutex);
   g_custom.erase(std::remove(g_custom.begin(), g_custom.end(), this), g_custom.end());
 }
@@ -163,7 +162,6 @@ struct Stream : Iterator {
   bool lost = false;
   int64_t t_start = 0;
   Stream(void* t, uint64_t n) : Iterator(t), max_events(n) {}
-  ~Stream() override { detach(); }
   void next(std::vector<Tag>& tags, int64_t begin, int64_t end) override {
     for (const Tag& t : on_channels(tags, channels)) {
       if (buf.size() < max_events) buf.push_back(t);
@@ -248,7 +246,6 @@ struct Writer : Iterator {
   int64_t last_time = 0;
   using Iterator::Iterator;
   ~Writer() override {
-    detach();
     if (f) fclose(f);
   }
   bool open(const std::string& name) {

@@ -68,8 +68,7 @@ with open(out_dir / "entry_points_rest.cpp", "w") as c:
             args = ", ".join(f"a{i + 1}" for i in range(len(ptypes)))
             c.write(f"  {'return ' if ret != 'void' else ''}{alias}({args});\n}}\n")
         elif name.startswith("delete_"):
-            # An iterator leaves its tagger first, so the worker never calls a half-destroyed one.
-            c.write("  auto* o = static_cast<Object*>(a1);\n  if (auto* it = dynamic_cast<Iterator*>(o)) it->detach();\n  delete o;\n}\n")
+            c.write("  destroy(static_cast<Object*>(a1));\n}\n")
         elif name.endswith("_SWIGUpcast") or name.endswith("_GetInterfaceCPtr"):
             c.write("  return a1;\n}\n")
         else:

@@ -211,11 +211,7 @@ struct HeraldedG2 : Measurement {
   Iterator* coincidences = nullptr;  // its coincidence channel
   int coincidence_channel = CHANNEL_UNUSED;
   HeraldedG2(void* t, int a, int b, int i, int64_t w, int64_t bw, int n) : Measurement(t), s1(a), s2(b), idler(i), window(w), binwidth(bw), n_bins(n), counts(n) {}
-  ~HeraldedG2() override {
-    detach();
-    if (coincidences) coincidences->detach();
-    delete coincidences;
-  }
+  ~HeraldedG2() override { destroy(coincidences); }
   void next(std::vector<Tag>& tags, int64_t, int64_t) override {
     for (const Tag& t : tags) {
       if (t.type != TAG_TIME || (t.channel != s1 && t.channel != s2 && t.channel != idler)) continue;

@@ -42,7 +42,6 @@ template <class T> inline void* array(std::vector<T> v) { return new Array<T>(st
 
 struct Measurement : Iterator {
   using Iterator::Iterator;
-  ~Measurement() override { detach(); }
 };
 
 // The virtual channel of HeraldedG2's heralded coincidences (channels.cpp); channel gets its number.
