@@ -1,7 +1,6 @@
 // STAND-IN for the native time-tagger library (see common.h): the base of virtual channels,
 // shared by channels.cpp and experimental.cpp.
 #pragma once
-#include <algorithm>
 #include "common.h"
 
 struct VirtualChannel : Iterator {
@@ -22,7 +21,7 @@ struct VirtualChannel : Iterator {
     pending.insert(pending.end(), out.begin(), out.end());
     for (const Tag& t : pending) (t.time < end ? tags : later).push_back(t);
     pending.swap(later);
-    std::stable_sort(tags.begin(), tags.end(), [](const Tag& a, const Tag& b) { return a.time < b.time; });
+    sort_by_time(tags);
   }
   void emit(std::vector<Tag>& out, int channel, int64_t time) { out.push_back(Tag{TAG_TIME, 0, 0, channel, time}); }
   int index_of(const std::vector<int>& v, int c) const { return int(std::find(v.begin(), v.end(), c) - v.begin()); }
@@ -33,11 +32,7 @@ template <class M, class... A> void* make(void* tagger, std::vector<int> inputs,
   Tagger* t = as_tagger(tagger);
   if (!t) return nullptr;
   std::lock_guard<std::recursive_mutex> l(t->mutex);
-  for (int c : inputs)
-    if (c != CHANNEL_UNUSED && !t->valid_channel(c)) {
-      tt_error(TT_ARGUMENT_ERROR, "channel " + std::to_string(c) + " is not a valid channel");
-      return nullptr;
-    }
+  if (!valid(t, inputs)) return nullptr;
   M* m = new M(tagger, args...);
   for (int c : inputs)
     if (c != CHANNEL_UNUSED) m->channels.push_back(c);
@@ -45,7 +40,6 @@ template <class M, class... A> void* make(void* tagger, std::vector<int> inputs,
   m->finish_init();
   return static_cast<Iterator*>(m);
 }
-template <class M> inline M* as(void* p) { return static_cast<M*>(static_cast<Iterator*>(p)); }
 inline void* int_vector(const std::vector<int>& v) {
   auto* r = new Vec<int>();
   r->v = v;

@@ -3,6 +3,7 @@
 // in software: the test signal gives tags at a steady rate in real time, and measurements,
 // virtual channels and dump/replay work on those tags. It is not the vendor's library.
 #pragma once
+#include <algorithm>
 #include <atomic>
 #include <cstdint>
 #include <cstdlib>
@@ -39,6 +40,9 @@ struct Tag {
   int64_t time;
 };
 enum { TAG_TIME = 0, TAG_ERROR = 1, TAG_OVERFLOW_BEGIN = 2, TAG_OVERFLOW_END = 3, TAG_MISSED = 4 };
+inline void sort_by_time(std::vector<Tag>& tags) {
+  std::stable_sort(tags.begin(), tags.end(), [](const Tag& a, const Tag& b) { return a.time < b.time; });
+}
 
 template <class T> struct Vec : Object {
   std::vector<T> v;
@@ -169,8 +173,23 @@ struct Tagger : Object {
 // Deletes o; an iterator leaves its tagger first, so that the worker never calls one that is
 // half destroyed. The delete_X entry points and the owners of inner iterators use it.
 void destroy(Object* o);
+// Whether every channel but CHANNEL_UNUSED is one of the tagger's; else an argument error.
+inline bool valid(Tagger* t, const std::vector<int>& channels) {
+  for (int c : channels)
+    if (c != CHANNEL_UNUSED && !t->valid_channel(c)) {
+      tt_error(TT_ARGUMENT_ERROR, "channel " + std::to_string(c) + " is not a valid channel");
+      return false;
+    }
+  return true;
+}
 Tagger* as_tagger(void* p);  // null gives an error; a proxy gives its real tagger
 Iterator* as_iterator(void* p);
+template <class M> inline M* as(void* p) { return static_cast<M*>(static_cast<Iterator*>(p)); }
+// An argument error unless ok.
+inline bool check(bool ok, const char* message) {
+  if (!ok) tt_error(TT_ARGUMENT_ERROR, message);
+  return ok;
+}
 std::vector<int>& ivec(void* p);
 std::vector<int64_t>& llvec(void* p);
 // Tags in the stand-in's own dump file format (see flow.cpp).

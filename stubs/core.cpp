@@ -297,7 +297,7 @@ void Tagger::generate(int64_t t0, int64_t t1, std::vector<Tag>& out) {
 }
 
 void Tagger::process(std::vector<Tag>& tags, int64_t t0, int64_t t1) {
-  std::stable_sort(tags.begin(), tags.end(), [](const Tag& a, const Tag& b) { return a.time < b.time; });
+  sort_by_time(tags);
   if (!filter_filtered.empty()) {
     std::vector<Tag> kept;
     for (const Tag& t : tags) {
@@ -319,7 +319,7 @@ void Tagger::process(std::vector<Tag>& tags, int64_t t0, int64_t t1) {
   if (server) server_send(server, tags, t0, t1);
   size_t n_tags = tags.size();
   software_clock.observe(tags), reference_clock.observe(tags);
-  if (tags.size() != n_tags) std::stable_sort(tags.begin(), tags.end(), [](const Tag& a, const Tag& b) { return a.time < b.time; });
+  if (tags.size() != n_tags) sort_by_time(tags);
   std::vector<Iterator*> its = iterators;
   for (Iterator* it : its) {
     if (std::find(iterators.begin(), iterators.end(), it) == iterators.end()) continue;
@@ -858,7 +858,7 @@ EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(void* a1, int32_
   {
     std::lock_guard<std::recursive_mutex> l(t->mutex);
     if (!clock_args(t, a2, a3, a4)) return;
-    if (a5 != CHANNEL_UNUSED && !t->valid_channel(a5)) return tt_error(TT_ARGUMENT_ERROR, "channel " + std::to_string(a5) + " is not a valid channel");
+    if (!valid(t, {a5})) return;
     ClockState c;
     c.enabled = true, c.input_channel = a2, c.clock_period = (int64_t)std::llround(1e12 / a3), c.averaging_periods = a4;
     c.synchronization_channel = a5, c.synchronization_offset = a6, c.event_divider = (int)t->channel(a2).divider;

@@ -204,10 +204,6 @@ struct PhotonNumber : VirtualChannel {
 
 // ---- entry points --------------------------------------------------------------------------
 
-static bool check(bool ok, const char* message) {
-  if (!ok) tt_error(TT_ARGUMENT_ERROR, message);
-  return ok;
-}
 static std::vector<double>& dvec(void* p) { return static_cast<Vec<double>*>(p)->v; }
 
 EXPORT int32_t CSharp_Experimental_SignalGeneratorBase_getChannel(void* a1) { return as<VirtualChannel>(a1)->outputs[0]; }

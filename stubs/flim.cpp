@@ -171,9 +171,7 @@ EXPORT int CSharp_FlimAbstract_internal_isAcquiring(void* a1) { READ(Flim); retu
 EXPORT uint32_t CSharp_Flim_internal_getFramesAcquired(void* a1) { READ(Flim); return m->frames_acquired; }
 EXPORT void* CSharp_Flim_internal_getIndex(void* a1) {
   READ(Flim);
-  std::vector<int64_t> r;
-  for (uint32_t b = 0; b < m->n_bins; b++) r.push_back(b * m->binwidth);
-  return array(r);
+  return array(steps((int)m->n_bins, m->binwidth, 0));
 }
 EXPORT void* CSharp_Flim_internal_getCurrentFrameEx(void* a1) { READ(Flim); return info(&m->current, m->n_pixels, m->n_bins); }
 EXPORT void* CSharp_Flim_internal_getCurrentFrameIntensity(void* a1) { READ(Flim); return intensity(&m->current, m->n_pixels, m->n_bins); }

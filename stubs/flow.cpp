@@ -446,7 +446,7 @@ EXPORT void CSharp_mergeStreamFiles(const char* a1, void* a2, void* a3, void* a4
     from = std::max(from, first);
     to = std::min(to, last);
   }
-  std::stable_sort(all.begin(), all.end(), [](const Tag& a, const Tag& b) { return a.time < b.time; });
+  sort_by_time(all);
   uint64_t size = 0;
   FILE* f = write_header(a1 ? a1 : "", start, config, channels, size);
   if (!f) return;

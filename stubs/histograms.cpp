@@ -7,12 +7,6 @@
 
 namespace {
 
-std::vector<int64_t> edges_from(int n, int64_t width, int64_t from) {
-  std::vector<int64_t> r;
-  for (int i = 0; i < n; i++) r.push_back(from + i * width);
-  return r;
-}
-
 // Tags on the open channel open the gate, tags on the close channel close it; no gate is always open.
 struct Gate {
   int open_ch = CHANNEL_UNUSED, close_ch = CHANNEL_UNUSED;
@@ -339,11 +333,6 @@ struct Scope : Measurement {
   bool ready() const { return traces >= n_traces && trigger_time < 0; }
 };
 
-bool check(bool ok, const char* message) {
-  if (!ok) tt_error(TT_ARGUMENT_ERROR, message);
-  return ok;
-}
-
 }  // namespace
 
 // ---- log and custom bins -------------------------------------------------------------------
@@ -416,7 +405,7 @@ static void* nd_index(HistND* m, int dim) {
     tt_error(TT_RANGE_ERROR, "no dimension " + std::to_string(dim));
     return nullptr;
   }
-  return array(edges_from(m->n_bins[dim], m->widths[dim], 0));
+  return array(steps(m->n_bins[dim], m->widths[dim], 0));
 }
 EXPORT void* CSharp_HistogramND_getData(void* a1) { READ(HistND); return array(m->data); }
 EXPORT void* CSharp_HistogramND_getIndex__SWIG_0(void* a1, int32_t a2) { READ(HistND); return nd_index(m, a2); }
@@ -446,7 +435,7 @@ EXPORT void* CSharp_HistogramNDData_getDataNormalized(void* a1) {
   for (int32_t c : HND->data) r.push_back(HND->starts ? (double)c / HND->starts : 0);
   return new Array<double>(r, std::vector<uint64_t>(HND->n_bins.begin(), HND->n_bins.end()));
 }
-EXPORT void* CSharp_HistogramNDData_getIndex(void* a1, int32_t a2) { return has_dim(HND, a2) ? array(edges_from(HND->n_bins[a2], HND->widths[a2], 0)) : nullptr; }
+EXPORT void* CSharp_HistogramNDData_getIndex(void* a1, int32_t a2) { return has_dim(HND, a2) ? array(steps(HND->n_bins[a2], HND->widths[a2], 0)) : nullptr; }
 EXPORT void* CSharp_HistogramNDData_getHistogram1D(void* a1, int32_t a2) { return has_dim(HND, a2) ? array(HND->marginals[a2]) : nullptr; }
 EXPORT uint64_t CSharp_HistogramNDData_getTotalStarts(void* a1) { return HND->starts; }
 EXPORT void* CSharp_Histogram2DData_getBins(void* a1) { return CSharp_HistogramNDData_getBins(a1); }
@@ -473,7 +462,7 @@ EXPORT void* CSharp_new_TimeDifferencesND(void* a1, int32_t a2, int32_t a3, void
   all.insert(all.end(), sync.begin(), sync.end());
   return create<DifferencesND>(a1, all, a2, a3, next, sync, n, a7, a8);
 }
-EXPORT void* CSharp_TimeDifferencesND_getIndex(void* a1) { READ(DifferencesND); return array(edges_from(m->n_bins, m->binwidth, 0)); }
+EXPORT void* CSharp_TimeDifferencesND_getIndex(void* a1) { READ(DifferencesND); return array(steps(m->n_bins, m->binwidth, 0)); }
 EXPORT void* CSharp_TimeDifferencesND_getHistogramIndex(void* a1) { READ(DifferencesND); return array(m->index); }
 EXPORT void* CSharp_TimeDifferencesND_getRollovers(void* a1) { READ(DifferencesND); return array(m->rollovers); }
 EXPORT void CSharp_TimeDifferencesND_setMaxRollovers(void* a1, void* a2) {
@@ -494,7 +483,7 @@ EXPORT void* CSharp_new_HeraldedG2__SWIG_1(void* a1, int32_t a2, int32_t a3, int
 EXPORT void* CSharp_new_HeraldedG2__SWIG_2(void* a1, int32_t a2, int32_t a3, int32_t a4, int64_t a5) { return CSharp_new_HeraldedG2__SWIG_0(a1, a2, a3, a4, a5, 1000, 1000); }
 EXPORT void* CSharp_HeraldedG2_getDataObject(void* a1) {
   READ(HeraldedG2);
-  return new HeraldedG2Data(m->g2(), edges_from(m->n_bins, m->binwidth, -m->binwidth * m->n_bins / 2));
+  return new HeraldedG2Data(m->g2(), steps(m->n_bins, m->binwidth, -m->binwidth * m->n_bins / 2));
 }
 EXPORT void* CSharp_HeraldedG2Data_getG2(void* a1) { return array(static_cast<HeraldedG2Data*>(a1)->g2); }
 EXPORT void* CSharp_HeraldedG2Data_getIndex(void* a1) { return array(static_cast<HeraldedG2Data*>(a1)->index); }
@@ -505,11 +494,11 @@ EXPORT void* CSharp_new_CorrelationPairs__SWIG_0(void* a1, void* a2, int64_t a3,
 }
 EXPORT void* CSharp_new_CorrelationPairs__SWIG_1(void* a1, void* a2, int64_t a3) { return CSharp_new_CorrelationPairs__SWIG_0(a1, a2, a3, 1000); }
 EXPORT void* CSharp_new_CorrelationPairs__SWIG_2(void* a1, void* a2) { return CSharp_new_CorrelationPairs__SWIG_0(a1, a2, 1000, 1000); }
-EXPORT void* CSharp_CorrelationPairs_getIndex(void* a1) { READ(CorrelationPairs); return array(edges_from(m->n_bins, m->binwidth, -m->binwidth * m->n_bins / 2)); }
+EXPORT void* CSharp_CorrelationPairs_getIndex(void* a1) { READ(CorrelationPairs); return array(steps(m->n_bins, m->binwidth, -m->binwidth * m->n_bins / 2)); }
 EXPORT void* CSharp_CorrelationPairs_getDataObject(void* a1) {
   READ(CorrelationPairs);
   auto* d = new Vec<int64_t>();
-  d->v = edges_from(m->n_bins, m->binwidth, -m->binwidth * m->n_bins / 2);
+  d->v = steps(m->n_bins, m->binwidth, -m->binwidth * m->n_bins / 2);
   return d;
 }
 EXPORT void* CSharp_CorrelationPairsData_getIndex(void* a1) { return array(static_cast<Vec<int64_t>*>(a1)->v); }

@@ -210,12 +210,6 @@ struct TimeDifferences : Measurement {
   }
 };
 
-std::vector<int64_t> steps(int n, int64_t width, int64_t from) {
-  std::vector<int64_t> r(n);
-  for (int i = 0; i < n; i++) r[i] = from + i * width;
-  return r;
-}
-
 }  // namespace
 
 // ---- entry points --------------------------------------------------------------------------

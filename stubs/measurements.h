@@ -1,17 +1,7 @@
 // STAND-IN for the native time-tagger library (see common.h): what the measurement files share.
 #pragma once
-#include <algorithm>
 #include "common.h"
 
-
-inline bool valid(Tagger* t, const std::vector<int>& channels) {
-  for (int c : channels)
-    if (c != CHANNEL_UNUSED && !t->valid_channel(c)) {
-      tt_error(TT_ARGUMENT_ERROR, "channel " + std::to_string(c) + " is not a valid channel");
-      return false;
-    }
-  return true;
-}
 inline bool positive(int64_t v, const char* what) {
   if (v > 0) return true;
   tt_error(TT_ARGUMENT_ERROR, std::string(what) + " must be positive");
@@ -31,8 +21,14 @@ template <class M, class... A> void* create(void* tagger, std::vector<int> chann
   return static_cast<Iterator*>(m);
 }
 
-template <class M> inline M* as(void* p) { return static_cast<M*>(static_cast<Iterator*>(p)); }
 template <class T> inline void* array(std::vector<T> v) { return new Array<T>(std::move(v)); }
+
+// n bin edges, width apart, from the first.
+inline std::vector<int64_t> steps(int n, int64_t width, int64_t from) {
+  std::vector<int64_t> r(n);
+  for (int i = 0; i < n; i++) r[i] = from + i * width;
+  return r;
+}
 
 // Locks the tagger of a measurement while its results are read.
 #define READ(M)                                         \
