@@ -5,6 +5,7 @@
 #pragma once
 #include <algorithm>
 #include <atomic>
+#include <chrono>
 #include <cstdint>
 #include <cstdlib>
 #include <cstring>
@@ -185,6 +186,16 @@ inline bool valid(Tagger* t, const std::vector<int>& channels) {
 Tagger* as_tagger(void* p);  // null gives an error; a proxy gives its real tagger
 Iterator* as_iterator(void* p);
 template <class M> inline M* as(void* p) { return static_cast<M*>(static_cast<Iterator*>(p)); }
+// Asks done() every millisecond until it holds (true) or timeout_ps has passed (false); a negative
+// timeout waits without limit.
+template <class F> bool wait_for(int64_t timeout_ps, F done) {
+  auto until = std::chrono::steady_clock::now() + std::chrono::nanoseconds(timeout_ps / 1000);
+  while (!done()) {
+    if (timeout_ps >= 0 && std::chrono::steady_clock::now() >= until) return false;
+    std::this_thread::sleep_for(std::chrono::milliseconds(1));
+  }
+  return true;
+}
 // An argument error unless ok.
 inline bool check(bool ok, const char* message) {
   if (!ok) tt_error(TT_ARGUMENT_ERROR, message);

@@ -459,21 +459,18 @@ void Iterator::clear() {
 
 // timeout_ps < 0 waits without limit; the result tells whether the run has finished.
 bool Iterator::waitUntilFinished(int64_t timeout_ps) {
-  auto until = std::chrono::steady_clock::now() + std::chrono::nanoseconds(timeout_ps / 1000);
-  while (true) {
-    {
-      std::unique_lock<std::recursive_mutex> l;
-      if (tagger) l = std::unique_lock<std::recursive_mutex>(tagger->mutex);
-      if (!running && aborted) {
-        aborted = false;
-        tt_error(TT_RUNTIME_ERROR, "AbortError: the measurement was aborted");
-        return false;
-      }
-      if (!running || !tagger) return !running;
-    }
-    if (timeout_ps >= 0 && std::chrono::steady_clock::now() >= until) return false;
-    std::this_thread::sleep_for(std::chrono::milliseconds(1));
+  auto lock = [this] { return tagger ? std::unique_lock<std::recursive_mutex>(tagger->mutex) : std::unique_lock<std::recursive_mutex>(); };
+  bool over = wait_for(timeout_ps, [&] {
+    auto l = lock();
+    return !running || !tagger;
+  });
+  auto l = lock();
+  if (!running && aborted) {
+    aborted = false;
+    tt_error(TT_RUNTIME_ERROR, "AbortError: the measurement was aborted");
+    return false;
   }
+  return over && !running;
 }
 
 Iterator* as_iterator(void* p) { return static_cast<Iterator*>(p); }
@@ -765,15 +762,10 @@ EXPORT uint32_t CSharp_TimeTaggerSwigImpl_getFence__SWIG_0(void* a1, int a2) { L
 EXPORT uint32_t CSharp_TimeTaggerSwigImpl_getFence__SWIG_1(void* a1) { return CSharp_TimeTaggerSwigImpl_getFence__SWIG_0(a1, 1); }
 EXPORT int CSharp_TimeTaggerSwigImpl_waitForFence__SWIG_0(void* a1, uint32_t a2, int64_t a3) {
   Tagger* t = TG;
-  auto until = std::chrono::steady_clock::now() + std::chrono::nanoseconds(a3 / 1000);
-  while (true) {
-    {
-      std::lock_guard<std::recursive_mutex> l(t->mutex);
-      if (t->fence_done >= a2) return 1;
-    }
-    if (a3 >= 0 && std::chrono::steady_clock::now() >= until) return 0;
-    std::this_thread::sleep_for(std::chrono::milliseconds(1));
-  }
+  return wait_for(a3, [&] {
+    std::lock_guard<std::recursive_mutex> l(t->mutex);
+    return t->fence_done >= a2;
+  });
 }
 EXPORT int CSharp_TimeTaggerSwigImpl_waitForFence__SWIG_1(void* a1, uint32_t a2) { return CSharp_TimeTaggerSwigImpl_waitForFence__SWIG_0(a1, a2, -1); }
 EXPORT int CSharp_TimeTaggerSwigImpl_sync__SWIG_0(void* a1, int64_t a2) {
@@ -819,15 +811,11 @@ void ClockState::observe(std::vector<Tag>& tags) {
 
 static void start_clock(void* a1, ClockState& c, bool wait) {
   Tagger* t = as_tagger(a1);
-  auto until = std::chrono::steady_clock::now() + std::chrono::seconds(2);
-  while (wait) {
-    {
-      std::lock_guard<std::recursive_mutex> l(t->mutex);
-      if (c.is_locked || !c.enabled) return;
-    }
-    if (std::chrono::steady_clock::now() > until) return tt_error(TT_RUNTIME_ERROR, "the clock did not lock to its input");
-    std::this_thread::sleep_for(std::chrono::milliseconds(2));
-  }
+  bool locked = !wait || wait_for(2000000000000LL, [&] {
+    std::lock_guard<std::recursive_mutex> l(t->mutex);
+    return c.is_locked || !c.enabled;
+  });
+  if (!locked) tt_error(TT_RUNTIME_ERROR, "the clock did not lock to its input");
 }
 static bool clock_args(Tagger* t, int channel, double frequency, double averaging) {
   if (!t) return false;

@@ -540,15 +540,10 @@ struct VirtualTagger : Tagger {
     cur.reader = nullptr;
   }
   bool wait(uint64_t id, int64_t timeout_ps) {
-    auto until = std::chrono::steady_clock::now() + std::chrono::nanoseconds(timeout_ps / 1000);
-    while (true) {
-      {
-        std::lock_guard<std::recursive_mutex> l(mutex);
-        if (done_id >= (id ? id : next_id - 1)) return true;
-      }
-      if (timeout_ps >= 0 && std::chrono::steady_clock::now() >= until) return false;
-      std::this_thread::sleep_for(std::chrono::milliseconds(1));
-    }
+    return wait_for(timeout_ps, [&] {
+      std::lock_guard<std::recursive_mutex> l(mutex);
+      return done_id >= (id ? id : next_id - 1);
+    });
   }
   Tag pending{};
   bool pending_valid = false;
