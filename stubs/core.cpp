@@ -823,15 +823,19 @@ static bool clock_args(Tagger* t, int channel, double frequency, double averagin
   if (frequency <= 0 || averaging < 1) return tt_error(TT_ARGUMENT_ERROR, "the frequency must be positive and at least one period averaged"), false;
   return true;
 }
+// A clock newly enabled on channel; it keeps the ideal clock channel that the old one had.
+static ClockState new_clock(Tagger* t, const ClockState& old, int channel, double frequency, double averaging) {
+  ClockState c;
+  c.enabled = true, c.input_channel = channel, c.clock_period = (int64_t)std::llround(1e12 / frequency), c.averaging_periods = averaging;
+  c.ideal_clock_channel = old.ideal_clock_channel != CHANNEL_UNUSED ? old.ideal_clock_channel : t->new_virtual_channel();
+  return c;
+}
 EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(void* a1, int32_t a2, double a3, double a4, int a5) {
   Tagger* t = as_tagger(a1);
   {
     std::lock_guard<std::recursive_mutex> l(t->mutex);
     if (!clock_args(t, a2, a3, a4)) return;
-    ClockState c;
-    c.enabled = true, c.input_channel = a2, c.clock_period = (int64_t)std::llround(1e12 / a3), c.averaging_periods = a4;
-    c.ideal_clock_channel = t->software_clock.ideal_clock_channel != CHANNEL_UNUSED ? t->software_clock.ideal_clock_channel : t->new_virtual_channel();
-    t->software_clock = c;
+    t->software_clock = new_clock(t, t->software_clock, a2, a3, a4);
   }
   start_clock(a1, t->software_clock, a5 != 0);
 }
@@ -847,10 +851,8 @@ EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(void* a1, int32_
     std::lock_guard<std::recursive_mutex> l(t->mutex);
     if (!clock_args(t, a2, a3, a4)) return;
     if (!valid(t, {a5})) return;
-    ClockState c;
-    c.enabled = true, c.input_channel = a2, c.clock_period = (int64_t)std::llround(1e12 / a3), c.averaging_periods = a4;
+    ClockState c = new_clock(t, t->reference_clock, a2, a3, a4);
     c.synchronization_channel = a5, c.synchronization_offset = a6, c.event_divider = (int)t->channel(a2).divider;
-    c.ideal_clock_channel = t->reference_clock.ideal_clock_channel != CHANNEL_UNUSED ? t->reference_clock.ideal_clock_channel : t->new_virtual_channel();
     t->reference_clock = c;
   }
   start_clock(a1, t->reference_clock, a7 != 0);

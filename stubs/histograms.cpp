@@ -337,26 +337,27 @@ struct Scope : Measurement {
 
 // ---- log and custom bins -------------------------------------------------------------------
 
+// A histogram on the given edges; the channels of its gates are checked and registered too.
+static void* edge_histogram(void* tagger, int click, int start, const std::vector<int64_t>& edges, void* click_gate, void* start_gate) {
+  std::vector<int> all{click, start};
+  for (void* g : {click_gate, start_gate})
+    if (g) all.insert(all.end(), {static_cast<ChannelGate*>(g)->open, static_cast<ChannelGate*>(g)->close});
+  return create<EdgeHistogram>(tagger, all, click, start, edges, click_gate, start_gate);
+}
 EXPORT void* CSharp_new_HistogramLogBins__SWIG_1(void* a1, int32_t a2, int32_t a3, double a4, double a5, int32_t a6, void* a7, void* a8) {
   if (!check(a6 > 0 && a5 > a4, "n_bins must be positive and exp_stop above exp_start")) return nullptr;
   // Edges at 10^exp seconds, exp spaced evenly from exp_start to exp_stop.
   std::vector<int64_t> edges;
   for (int i = 0; i <= a6; i++) edges.push_back((int64_t)std::llround(std::pow(10.0, a4 + (a5 - a4) * i / a6) * 1e12));
   if (!check(std::adjacent_find(edges.begin(), edges.end(), std::greater_equal<int64_t>()) == edges.end(), "the bins are narrower than 1 ps")) return nullptr;
-  std::vector<int> all{a2, a3};
-  for (void* g : {a7, a8})
-    if (g) all.insert(all.end(), {static_cast<ChannelGate*>(g)->open, static_cast<ChannelGate*>(g)->close});
-  return create<EdgeHistogram>(a1, all, a2, a3, edges, a7, a8);
+  return edge_histogram(a1, a2, a3, edges, a7, a8);
 }
 EXPORT void* CSharp_new_HistogramLogBins__SWIG_2(void* a1, int32_t a2, int32_t a3, double a4, double a5, int32_t a6, void* a7) { return CSharp_new_HistogramLogBins__SWIG_1(a1, a2, a3, a4, a5, a6, a7, nullptr); }
 EXPORT void* CSharp_new_HistogramLogBins__SWIG_3(void* a1, int32_t a2, int32_t a3, double a4, double a5, int32_t a6) { return CSharp_new_HistogramLogBins__SWIG_1(a1, a2, a3, a4, a5, a6, nullptr, nullptr); }
 EXPORT void* CSharp_new_HistogramCustomBins__SWIG_0(void* a1, int32_t a2, int32_t a3, void* a4, void* a5, void* a6) {
   auto& e = llvec(a4);
   if (!check(e.size() >= 2 && std::adjacent_find(e.begin(), e.end(), std::greater_equal<int64_t>()) == e.end(), "binedges must rise strictly, at least two of them")) return nullptr;
-  std::vector<int> all{a2, a3};
-  for (void* g : {a5, a6})
-    if (g) all.insert(all.end(), {static_cast<ChannelGate*>(g)->open, static_cast<ChannelGate*>(g)->close});
-  return create<EdgeHistogram>(a1, all, a2, a3, e, a5, a6);
+  return edge_histogram(a1, a2, a3, e, a5, a6);
 }
 EXPORT void* CSharp_new_HistogramCustomBins__SWIG_1(void* a1, int32_t a2, int32_t a3, void* a4, void* a5) { return CSharp_new_HistogramCustomBins__SWIG_0(a1, a2, a3, a4, a5, nullptr); }
 EXPORT void* CSharp_new_HistogramCustomBins__SWIG_2(void* a1, int32_t a2, int32_t a3, void* a4) { return CSharp_new_HistogramCustomBins__SWIG_0(a1, a2, a3, a4, nullptr, nullptr); }
