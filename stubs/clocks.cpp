@@ -18,8 +18,7 @@ struct PhaseSamples {
   std::vector<double> phase() const {  // s
     std::vector<double> x;
     if (times.size() < 2) return x;
-    double tau0 = double(times.back() - times.front()) / (times.size() - 1);
-    for (size_t k = 0; k < times.size(); k++) x.push_back((times[k] - times.front() - k * tau0) * 1e-12);
+    for (size_t k = 0; k < times.size(); k++) x.push_back((times[k] - times.front()) * 1e-12 - k * tau0());
     return x;
   }
   double tau0() const { return times.size() < 2 ? 0 : double(times.back() - times.front()) / (times.size() - 1) * 1e-12; }

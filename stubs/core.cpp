@@ -560,6 +560,14 @@ EXPORT void* CSharp_TimeTaggerSwigImpl_fetchDeviceLicenseUpdate(void* a1) {
   return nullptr;
 }
 
+// Whether a simulated device has this serial; else an error.
+static bool known_serial(const std::string& serial) {
+  auto serials = simulated_serials();
+  if (std::find(serials.begin(), serials.end(), serial) != serials.end()) return true;
+  tt_error(TT_RUNTIME_ERROR, "no time tagger with serial '" + serial + "'");
+  return false;
+}
+
 static bool is_open(const std::string& serial) {
   std::lock_guard<std::recursive_mutex> l(g_mutex);
   for (Tagger* t : g_taggers)
@@ -576,26 +584,19 @@ EXPORT void* CSharp_scanTimeTagger__SWIG_0(int a1) {
 EXPORT void* CSharp_scanTimeTagger__SWIG_1() { return CSharp_scanTimeTagger__SWIG_0(0); }
 
 EXPORT char* CSharp_getTimeTaggerModel(const char* a1) {
-  auto serials = simulated_serials();
-  if (std::find(serials.begin(), serials.end(), std::string(a1 ? a1 : "")) == serials.end()) {
-    tt_error(TT_RUNTIME_ERROR, std::string("no time tagger with serial '") + (a1 ? a1 : "") + "'");
-    return nullptr;
-  }
-  return tt_str("Simulated Time Tagger");
+  return known_serial(a1 ? a1 : "") ? tt_str("Simulated Time Tagger") : nullptr;
 }
 
 EXPORT void* CSharp_createTimeTagger__SWIG_0(const char* a1, int32_t a2) {
   std::string serial = a1 ? a1 : "";
-  auto serials = simulated_serials();
   if (serial.empty()) {
-    for (auto& s : serials)
+    for (auto& s : simulated_serials())
       if (!is_open(s)) { serial = s; break; }
     if (serial.empty()) {
       tt_error(TT_RUNTIME_ERROR, "no time tagger found");
       return nullptr;
     }
-  } else if (std::find(serials.begin(), serials.end(), serial) == serials.end()) {
-    tt_error(TT_RUNTIME_ERROR, "no time tagger with serial '" + serial + "'");
+  } else if (!known_serial(serial)) {
     return nullptr;
   } else if (is_open(serial)) {
     tt_error(TT_RUNTIME_ERROR, "time tagger '" + serial + "' is already in use");
