@@ -667,9 +667,11 @@ EXPORT void CSharp_TimeTaggerSwigImpl_setEventDivider(void* a1, int32_t a2, uint
   if (a3 < 1 || a3 > 65535) tt_error(TT_RANGE_ERROR, "event divider must be between 1 and 65535");
   else TG->channel(a2).divider = a3;
 }
+// The test signal drives an input: both its edges, n and -n, tick.
 EXPORT void CSharp_TimeTaggerSwigImpl_setTestSignal__SWIG_0(void* a1, int32_t a2, int a3) {
   LOCK;
   TG->channel(a2).test_signal = a3;
+  if (TG->ch.count(-a2)) TG->ch[-a2].test_signal = a3;
 }
 EXPORT void CSharp_TimeTaggerSwigImpl_setTestSignal__SWIG_1(void* a1, void* a2, int a3) {
   for (int c : ivec(a2)) CSharp_TimeTaggerSwigImpl_setTestSignal__SWIG_0(a1, c, a3);
@@ -715,11 +717,14 @@ EXPORT void* CSharp_TimeTaggerSwigImpl_getConditionalFilterTrigger(void* a1) { L
 EXPORT void* CSharp_TimeTaggerSwigImpl_getConditionalFilterFiltered(void* a1) { LOCK; return to_ivec(TG->filter_filtered); }
 
 EXPORT void* CSharp_TimeTaggerSwigImpl_getChannelList__SWIG_0(void* a1, int32_t a2) {
+  LOCK;
   auto* r = new Vec<int>();
   int edge = a2 & 3;  // 0 all, 1 rising, 2 falling
-  for (int c = 1; c <= N_CHANNELS; c++) {
-    if (edge != 2) r->v.push_back(c);
-    if (edge != 1) r->v.push_back(-c);
+  std::set<int> inputs;  // the tagger's own channels, by input
+  for (auto& kv : TG->ch) inputs.insert(std::abs(kv.first));
+  for (int c : inputs) {
+    if (edge != 2 && TG->ch.count(c)) r->v.push_back(c);
+    if (edge != 1 && TG->ch.count(-c)) r->v.push_back(-c);
   }
   return r;
 }

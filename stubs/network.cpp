@@ -2,8 +2,9 @@
 // using it from a network tagger. The stand-in's own protocol: frames of a type byte, a 32-bit
 // length and a payload. The server greets each client (HELLO: access mode, server time, serial,
 // model and the exposed channels with their settings), then sends every block of tags on the
-// exposed channels (BLOCK) and the settings of a channel whenever they change (CHANNELS). A client
-// of a Control server sends the settings it changes (CHANNELS); a Listen server ignores them, and
+// exposed channels (BLOCK) and the settings of a channel or the test-signal divider whenever they
+// change (CHANNELS: the divider, then the channels). A client of a Control server sends the
+// settings it changes (CHANNELS, divider 0 when it is unchanged); a Listen server ignores them, and
 // the network tagger takes the server's settings back.
 // Addresses are "host" or "host:port"; the port defaults to TIMETAGGER_SERVER_PORT (41101). The
 // address tried when none is given, and the list scanTimeTaggerServers tries, come from the
@@ -91,9 +92,9 @@ void unpack(In& in, Channel& c) {
   c.input_mux = in.get<int>(), c.hysteresis = in.get<int>();
   c.impedance_high = in.get<bool>();
 }
-std::string channels_payload(const std::map<int, std::string>& settings) {
+std::string channels_payload(const std::map<int, std::string>& settings, int32_t divider) {
   Out o;
-  o.put((uint32_t)settings.size());
+  o.put(divider).put((uint32_t)settings.size());
   for (auto& kv : settings) o.put((int32_t)kv.first).b += kv.second;
   return o.b;
 }
@@ -157,6 +158,7 @@ struct Server {
     std::string peer;  // host:port
     std::deque<std::string> queue;
     std::map<int, std::string> sent;  // settings last sent
+    int32_t divider = 0;               // test-signal divider last sent
     bool lost = false, closed = false;
     std::thread sender, receiver;
   };
@@ -181,7 +183,7 @@ struct Server {
       c->sent = settings();
       Out o;
       o.put((int32_t)mode).put(tagger->time).str(tagger->serial).str(tagger->model);
-      hello = o.frame(HELLO) + Out{channels_payload(c->sent)}.frame(CHANNELS);
+      hello = o.frame(HELLO) + Out{channels_payload(c->sent, c->divider = tagger->test_signal_divider)}.frame(CHANNELS);
       std::lock_guard<std::mutex> l2(m);
       c->queue.push_back(hello);
       clients.push_back(c);
@@ -208,6 +210,8 @@ struct Server {
         if (type != CHANNELS || (mode != CONTROL && mode != SYNC_CONTROL)) continue;
         In in{payload};
         std::lock_guard<std::recursive_mutex> l(tagger->mutex);
+        int32_t divider = in.get<int32_t>();
+        if (divider > 0) tagger->test_signal_divider = divider;
         for (uint32_t n = in.get<uint32_t>(); n > 0; n--) {
           int ch = in.get<int32_t>();
           Channel value;
@@ -224,6 +228,7 @@ struct Server {
   // Called by the tagger, locked, for every block.
   void send(const std::vector<Tag>& tags, int64_t t0, int64_t t1) {
     std::map<int, std::string> now = settings();
+    int32_t divider = tagger->test_signal_divider;
     std::vector<Tag> mine;
     for (const Tag& t : tags)
       if (t.type != TAG_TIME || exposed.count(t.channel)) mine.push_back(t);
@@ -231,7 +236,7 @@ struct Server {
     bool sync = mode == SYNC_LISTEN || mode == SYNC_CONTROL;
     for (Client* c : clients) {
       if (c->closed) continue;
-      if (now != c->sent) c->queue.push_back(Out{channels_payload(now)}.frame(CHANNELS)), c->sent = now;
+      if (now != c->sent || divider != c->divider) c->queue.push_back(Out{channels_payload(now, divider)}.frame(CHANNELS)), c->sent = now, c->divider = divider;
       // A synchronous server waits for its clients; else a client that falls behind loses data.
       if (sync) cv.wait(l, [&] { return quit || c->closed || c->queue.size() < 64; });
       if (!sync && c->queue.size() >= 1024) {
@@ -281,7 +286,6 @@ EXPORT void CSharp_TimeTaggerSwigImpl_startServer__SWIG_0(void* a1, int32_t a2, 
   Tagger* t = as_tagger(a1);
   if (!t) return;
   if (a2 < LISTEN || a2 > SYNC_CONTROL) return tt_error(TT_ARGUMENT_ERROR, "unknown access mode");
-  server_stop(t);
   auto* s = new Server();
   s->tagger = t;
   s->mode = a2;
@@ -297,6 +301,7 @@ EXPORT void CSharp_TimeTaggerSwigImpl_startServer__SWIG_0(void* a1, int32_t a2, 
     if (s->exposed.empty())
       for (auto& kv : t->ch) s->exposed.insert(kv.first);
   }
+  server_stop(t);  // the arguments are good: the running server makes way
   s->listen_fd = socket(AF_INET6, SOCK_STREAM, 0);
   int one = 1, zero = 0;
   setsockopt(s->listen_fd, SOL_SOCKET, SO_REUSEADDR, &one, sizeof one);
@@ -362,6 +367,7 @@ struct Connection : Tagger {
   int fd = -1, mode = 0, offset = 0;
   int64_t shift = 0;  // server time + shift = client time
   std::map<int, std::string> known;  // the server's settings as last heard
+  int32_t known_divider = 0, heard_divider = 0;  // its test-signal divider: as last heard, and newly heard
   std::mutex m;
   std::deque<Tag> incoming;
   std::vector<std::map<int, std::string>> updates;
@@ -375,9 +381,10 @@ struct Connection : Tagger {
     if (fd >= 0) close(fd);
   }
   int client_channel(int c) const { return c + (c < 0 ? -offset : offset); }
-  static std::map<int, std::string> read_settings(const std::string& payload) {
+  static std::map<int, std::string> read_settings(const std::string& payload, int32_t& divider) {
     In in{payload};
     std::map<int, std::string> s;
+    divider = in.get<int32_t>();
     for (uint32_t n = in.get<uint32_t>(); n > 0 && in.pos < payload.size(); n--) {
       int c = in.get<int32_t>();
       size_t at = in.pos;
@@ -406,7 +413,8 @@ struct Connection : Tagger {
     int64_t server_time = in.get<int64_t>();
     serial = in.str();
     model = in.str();
-    known = read_settings(channels);
+    known = read_settings(channels, known_divider);
+    test_signal_divider = known_divider;
     for (auto& kv : known) {
       In s{kv.second};
       unpack(s, ch[kv.first]);
@@ -422,7 +430,7 @@ struct Connection : Tagger {
       std::string payload;
       while (recv_frame(fd, type, payload)) {
         std::lock_guard<std::mutex> l(m);
-        if (type == CHANNELS) updates.push_back(read_settings(payload));
+        if (type == CHANNELS) updates.push_back(read_settings(payload, heard_divider));
         if (type != BLOCK) continue;
         In in{payload};
         in.get<int64_t>();
@@ -455,6 +463,7 @@ struct NetworkTagger : Tagger {
   std::vector<Connection*> connections;
   std::map<int, int64_t> client_delay;
   int64_t overflows = 0;
+  int32_t divider_synced = 0;  // the test-signal divider as last brought together; another is the caller's
   NetworkTagger() : Tagger(Network, "") { ch.clear(); }
   ~NetworkTagger() override {
     stop_worker();
@@ -470,6 +479,7 @@ struct NetworkTagger : Tagger {
       sync_settings(c);
       if (c->connected) until = std::min(until, c->t1);
     }
+    divider_synced = test_signal_divider;
     if (until == std::numeric_limits<int64_t>::max()) {  // none is connected: what came is handed on
       until = time;
       for (Connection* c : connections) until = std::max(until, c->t1);
@@ -501,6 +511,19 @@ struct NetworkTagger : Tagger {
         unpack(b, ch[c->client_channel(kv.first)]);
       }
     c->updates.clear();
+    if (c->heard_divider && c->heard_divider != c->known_divider)
+      c->known_divider = c->test_signal_divider = test_signal_divider = divider_synced = c->heard_divider;
+    c->heard_divider = 0;
+    int32_t divider = test_signal_divider != divider_synced ? test_signal_divider : c->test_signal_divider, divider_changed = 0;
+    if (divider != c->known_divider) {
+      if (c->mode == CONTROL || c->mode == SYNC_CONTROL) {
+        divider_changed = c->known_divider = divider;
+      } else {
+        tt_log(LOG_WARNING, "the server at " + c->address + " only lets clients listen: the test-signal divider stays as served");
+        divider = c->known_divider;
+      }
+      test_signal_divider = c->test_signal_divider = divider;
+    }
     std::map<int, std::string> changed;
     for (auto& kv : c->known) {
       Channel& mine = ch[c->client_channel(kv.first)];
@@ -517,7 +540,7 @@ struct NetworkTagger : Tagger {
       unpack(a, mine);
       unpack(b, view);
     }
-    if (!changed.empty() && c->fd >= 0) send_all(c->fd, Out{channels_payload(changed)}.frame(CHANNELS));
+    if ((!changed.empty() || divider_changed) && c->fd >= 0) send_all(c->fd, Out{channels_payload(changed, divider_changed)}.frame(CHANNELS));
   }
 };
 
@@ -563,6 +586,7 @@ EXPORT void* CSharp_createTimeTaggerNetwork__SWIG_2(void* a1) {
     return nullptr;
   }
   t->serial = t->connections[0]->serial;
+  t->test_signal_divider = t->divider_synced = t->connections[0]->known_divider;
   t->time = t->now_ps();
   for (Connection* c : t->connections) c->start();
   t->start_worker();

@@ -92,7 +92,7 @@ public class MeasurementTests {
   [Fact]
   public void ScopeAndPhotonNumberArrivalTime() {
     using (TimeTagger tagger = TT.createTimeTagger()) {
-      tagger.setTestSignal(new[] { 1, -1, 2, -2 }, true);  // -n falls 5 us after n
+      tagger.setTestSignal(new[] { 1, 2 }, true);  // and their falling edges: -n falls 5 us after n
       var photons = new PhotonNumberArrivalTime(tagger, 1, 2, -2, 1e-6, new[] { 1.0, 4.0, 6.0 }, 10 * Us);  // 5 us pulses: height 5
       var scope = new Scope(tagger, new[] { 1 }, 2, 20 * Us);
       int[] channels = photons.getPhotonChannels();

@@ -18,11 +18,12 @@ public class NetworkTests {
       using (TimeTaggerNetwork tagger = TT.createTimeTaggerNetwork("localhost")) {
         Assert.True(tagger.isConnected());
         tagger.setTestSignal(2, true);  // a Control server takes the client's settings
+        tagger.setTestSignalDivider(4);  // 200 kHz
         tagger.sync();
         var rate = new Countrate(tagger, new[] { 1, 2 });
         Thread.Sleep(50);
         Run(rate, 10 * Ms);
-        Assert.Equal(new long[] { 1000, 1000 }, rate.getCountsTotal());
+        Assert.Equal(new long[] { 2000, 2000 }, rate.getCountsTotal());
         Assert.True(served.getTestSignal(2));
       }
     }
@@ -33,10 +34,12 @@ public class NetworkTests {
     using (TimeTagger served = TT.createTimeTagger()) {
       served.setTestSignal(new[] { 1, 2 }, true);
       served.startServer(AccessMode.Listen, new[] { 1 }, 41202);
+      Assert.Throws<ArgumentException>(() => served.startServer(AccessMode.Listen, new[] { 1, 77 }, 41202));  // keeps the running one
       using (TimeTaggerNetwork tagger = TT.createTimeTaggerNetwork("localhost:41202")) {
         TimeTaggerServer server = tagger.getServers()[0];
         Assert.Equal(AccessMode.Listen, server.getAccessMode());
         Assert.Equal("localhost:41202", server.getAddress());
+        Assert.Equal(new[] { 1 }, tagger.getChannelList());
         Assert.Throws<ArgumentException>(() => new Countrate(tagger, new[] { 2 }));  // not exposed
         tagger.setTestSignal(1, false);
         var rate = new Countrate(tagger, new[] { 1 });
