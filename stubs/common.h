@@ -207,7 +207,6 @@ std::vector<int64_t>& llvec(void* p);
 struct Reader;
 Reader* open_reader(const std::vector<std::string>& files);  // null after an IO error
 bool read_tag(Reader* r, Tag& t);
-int64_t reader_start(Reader* r);
 void close_reader(Reader* r);
 void group_join(Group* g, Iterator* it);
 void group_leave(Group* g, Iterator* it);

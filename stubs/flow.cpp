@@ -389,7 +389,6 @@ Reader* open_reader(const std::vector<std::string>& files) {
   return r;
 }
 bool read_tag(Reader* r, Tag& t) { return r->next(t); }
-int64_t reader_start(Reader* r) { return r->start; }
 void close_reader(Reader* r) { delete r; }
 
 static Reader* RD(void* p) { return static_cast<Reader*>(p); }
@@ -481,6 +480,7 @@ struct VirtualTagger : Tagger {
     cur.reader = nullptr;
     for (Job& j : queue) close_reader(j.reader);
     queue.clear();
+    held.clear();
     done_id = next_id - 1;
   }
   uint64_t replay(const std::string& file, int64_t begin, int64_t duration, bool queued) {
@@ -504,30 +504,53 @@ struct VirtualTagger : Tagger {
       }
       cur = queue.front();
       queue.pop_front();
-      int64_t file_begin = reader_start(cur.reader) + cur.begin;
-      while ((pending_valid = read_tag(cur.reader, pending)) && pending.time < file_begin) {}
+      pending_valid = read_tag(cur.reader, pending);
+      int64_t file_begin = pending.time + cur.begin;  // begin counts from the first tag
+      while (pending_valid && pending.time < file_begin) pending_valid = read_tag(cur.reader, pending);
       shift = time - file_begin;
       end_time = cur.duration >= 0 ? time + cur.duration : std::numeric_limits<int64_t>::max();
+      divided.clear(), kept.clear();
       if (!pending_valid) finish(time);
       if (!cur.reader) return;
     }
     const int64_t inf = std::numeric_limits<int64_t>::max();
-    int64_t limit = speed < 0 ? inf : time + (int64_t)(elapsed * speed);
+    int64_t limit = speed <= 0 ? inf : time + (int64_t)(elapsed * speed);
     limit = std::min(limit, end_time);
-    std::vector<Tag> tags;
-    while (pending_valid && pending.time + shift < limit && tags.size() < (1u << 20)) {
+    // A negative delay moves a tag up to `ahead` earlier: the file is read that far ahead, and the
+    // tags before `ready` are handed out, as no later tag of the file comes before them.
+    int64_t ahead = 0;
+    for (auto& kv : ch) ahead = std::max(ahead, -delay(kv.second));
+    for (size_t n = 0; pending_valid && (limit == inf || pending.time + shift < limit + ahead) && n < (1u << 20); n++) {
       pending.time += shift;
-      tags.push_back(pending);
+      take(pending);
       pending_valid = read_tag(cur.reader, pending);
     }
-    bool done = !pending_valid || pending.time + shift >= end_time;
+    sort_by_time(held);
+    int64_t ready = pending_valid ? std::min(limit, pending.time + shift - ahead) : limit;
+    auto split = std::find_if(held.begin(), held.end(), [&](const Tag& t) { return t.time >= ready; });
+    std::vector<Tag> tags(held.begin(), split);
+    held.erase(held.begin(), split);
+    bool done = (!pending_valid || pending.time + shift - ahead >= end_time) && (held.empty() || held.front().time >= end_time);
     int64_t t1 = limit != inf ? limit : tags.empty() ? time : tags.back().time + 1;
     if (done && end_time == inf) t1 = tags.empty() ? time : tags.back().time + 1;
     t1 = std::max(t1, time);
     process(tags, time, t1);
     time = t1;
-    if (done) finish(end_time == inf ? time : end_time);
+    if (done) held.clear(), finish(end_time == inf ? time : end_time);
     fence_done = fence;
+  }
+  static int64_t delay(const Channel& c) { return c.input_delay + c.delay_software + c.delay_hardware; }
+  // The channel settings act on a replayed tag as on a live one: event divider, dead time, delays.
+  void take(Tag t) {
+    if (t.type == TAG_TIME && ch.count(t.channel)) {
+      const Channel& c = ch[t.channel];
+      if (divided[t.channel]++ % c.divider) return;
+      auto k = kept.find(t.channel);
+      if (k != kept.end() && t.time - k->second < c.deadtime) return;
+      kept[t.channel] = t.time;
+      t.time += delay(c);
+    }
+    held.push_back(t);
   }
   void finish(int64_t t_end) {
     if (t_end > time) {
@@ -547,6 +570,9 @@ struct VirtualTagger : Tagger {
   }
   Tag pending{};
   bool pending_valid = false;
+  std::vector<Tag> held;                // replayed tags waiting for their (delayed) time
+  std::map<int, uint64_t> divided;      // tags per channel, for the event divider
+  std::map<int, int64_t> kept;          // the last tag let through per channel, for the dead time
 };
 static VirtualTagger* VT(void* p) {
   Tagger* t = as_tagger(p);
@@ -577,10 +603,10 @@ EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_0(void* a1, const 
   return v->replay(a2 ? a2 : "", a3, a4, a5);
 }
 EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_1(void* a1, const char* a2, int64_t a3, int64_t a4) {
-  return CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_0(a1, a2, a3, a4, 1);
+  return CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_0(a1, a2, a3, a4, 0);
 }
-EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_2(void* a1, const char* a2, int64_t a3) { return CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_0(a1, a2, a3, -1, 1); }
-EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_3(void* a1, const char* a2) { return CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_0(a1, a2, 0, -1, 1); }
+EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_2(void* a1, const char* a2, int64_t a3) { return CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_0(a1, a2, a3, -1, 0); }
+EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_3(void* a1, const char* a2) { return CSharp_TimeTaggerVirtualSwigImpl_replay__SWIG_0(a1, a2, 0, -1, 0); }
 // appendFile lists files for run(), which replays them in that order at the given speed.
 EXPORT uint64_t CSharp_TimeTaggerVirtualSwigImpl_appendFile__SWIG_0(void* a1, const char* a2, int64_t a3, int64_t a4, int a5) {
   VT_OR(0);
@@ -604,7 +630,7 @@ EXPORT void* CSharp_TimeTaggerVirtualSwigImpl_run__SWIG_0(void* a1, double a2) {
   }
   return ids;
 }
-EXPORT void* CSharp_TimeTaggerVirtualSwigImpl_run__SWIG_1(void* a1) { return CSharp_TimeTaggerVirtualSwigImpl_run__SWIG_0(a1, 1.0); }
+EXPORT void* CSharp_TimeTaggerVirtualSwigImpl_run__SWIG_1(void* a1) { return CSharp_TimeTaggerVirtualSwigImpl_run__SWIG_0(a1, 0); }
 EXPORT void* CSharp_TimeTaggerVirtualSwigImpl_getChannelList(void* a1) {
   auto* r = new Vec<int>();
   VT_OR(r);
@@ -626,7 +652,7 @@ EXPORT int CSharp_TimeTaggerVirtualSwigImpl_waitForCompletion__SWIG_2(void* a1) 
 EXPORT int CSharp_TimeTaggerVirtualSwigImpl_waitUntilFinished__SWIG_0(void* a1, uint64_t a2, int64_t a3) { return CSharp_TimeTaggerVirtualSwigImpl_waitForCompletion__SWIG_0(a1, a2, a3); }
 EXPORT int CSharp_TimeTaggerVirtualSwigImpl_waitUntilFinished__SWIG_1(void* a1, uint64_t a2) { return CSharp_TimeTaggerVirtualSwigImpl_waitForCompletion__SWIG_0(a1, a2, -1); }
 EXPORT int CSharp_TimeTaggerVirtualSwigImpl_waitUntilFinished__SWIG_2(void* a1) { return CSharp_TimeTaggerVirtualSwigImpl_waitForCompletion__SWIG_0(a1, 0, -1); }
-// A negative speed replays as fast as possible; 1 replays in real time.
+// A speed of 0 (or below) replays as fast as possible; 1 replays in real time.
 EXPORT void CSharp_TimeTaggerVirtualSwigImpl_setReplaySpeed(void* a1, double a2) {
   VT_OR();
   std::lock_guard<std::recursive_mutex> l(v->mutex);

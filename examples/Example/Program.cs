@@ -57,7 +57,7 @@ static class Program {
       counter.Dispose();
     }
     using (TimeTaggerVirtual replay = TT.createTimeTaggerVirtual()) {
-      replay.setReplaySpeed(-1);  // as fast as possible
+      replay.setReplaySpeed(0);  // as fast as possible
       var rate = new Countrate(replay, new[] { 1, 2 });
       replay.waitForCompletion(replay.replay(file));
       long[] totals = rate.getCountsTotal();

@@ -96,15 +96,18 @@ public class FlowTests {
     int onTwo = read.Count(c => c == 2);
 
     using (TimeTaggerVirtual replay = TT.createTimeTaggerVirtual()) {
-      replay.setReplaySpeed(-1);
+      replay.setReplaySpeed(0);  // as fast as possible
+      replay.setInputDelay(2, 3000);  // channel 2 comes 1 ns after channel 1, now 4 ns
       var counter = new TagCounter(replay, 2);
+      var delayed = new Histogram(replay, 2, 1, 1000, 10);
       ulong id = replay.replay(file);
       Assert.True(replay.waitForCompletion(id, 5000 * Ms));
       Assert.Equal(onTwo, counter.Count);
-      Assert.InRange(counter.getCaptureDuration(), 29 * Ms, 50 * Ms);  // the file starts when the writer was created
+      Assert.InRange(delayed.getData()[4], onTwo - 1, onTwo);
+      Assert.InRange(counter.getCaptureDuration(), 29 * Ms, 31 * Ms);  // from the first tag to the last
       replay.appendFile(file, 0, -1, true);
       replay.appendFile(file);
-      ulong[] ids = replay.run(-1);  // both, one after the other
+      ulong[] ids = replay.run();  // both, one after the other, as fast as possible
       Assert.Equal(2, ids.Length);
       Assert.True(replay.waitForCompletion(ids[1], 5000 * Ms));
       Assert.Equal(3 * onTwo, counter.Count);
