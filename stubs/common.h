@@ -88,6 +88,8 @@ struct Iterator : Object {
   bool aborted = false;  // abort() stopped it: a waiting waitUntilFinished raises
   int64_t capture = 0;      // ps of data seen while running since the last clear
   int64_t stop_after = -1;  // capture duration at which startFor stops, or -1
+  int64_t started = 0;      // tagger time at the start of the run: earlier tags are not counted
+  int64_t stopped_at = INT64_MAX;  // where a measurement that stopped itself inside a block did
   std::vector<int> channels;
   std::string config = "{}";
   Group* group = nullptr;  // the SynchronizedMeasurements it belongs to, if any

@@ -321,6 +321,8 @@ void Tagger::process(std::vector<Tag>& tags, int64_t t0, int64_t t1) {
   software_clock.observe(tags), reference_clock.observe(tags);
   if (tags.size() != n_tags) sort_by_time(tags);
   std::vector<Iterator*> its = iterators;
+  // Virtual channels first, in the order they were made, so that every measurement sees their tags.
+  std::stable_partition(its.begin(), its.end(), [](Iterator* it) { return it->is_virtual_channel(); });
   for (Iterator* it : its) {
     if (std::find(iterators.begin(), iterators.end(), it) == iterators.end()) continue;
     if (it->is_virtual_channel()) {
@@ -334,15 +336,17 @@ void Tagger::process(std::vector<Tag>& tags, int64_t t0, int64_t t1) {
       end = t0 + (it->stop_after - it->capture);
       finish = true;
     }
-    if (end < t1) {
+    // A measurement sees no tag stamped before its start (a virtual channel may stamp a tag earlier
+    // than the input that makes it) nor after its end.
+    if (end < t1 || (!tags.empty() && tags.front().time < it->started)) {
       std::vector<Tag> part;
       for (const Tag& t : tags)
-        if (t.time < end) part.push_back(t);
+        if (t.time < end && t.time >= it->started) part.push_back(t);
       it->next(part, t0, end);
     } else {
       it->next(tags, t0, end);
     }
-    it->capture += end - t0;
+    it->capture += std::max(t0, std::min(end, it->stopped_at)) - t0;  // up to where it stopped itself
     if (finish) it->stop();
   }
 }
@@ -420,8 +424,10 @@ void Iterator::start() {
   if (tagger) l = std::unique_lock<std::recursive_mutex>(tagger->mutex);
   stop_after = -1;
   aborted = false;
+  stopped_at = INT64_MAX;
   if (!running) {
     running = true;
+    started = tagger ? tagger->time : 0;
     on_start();
   }
 }

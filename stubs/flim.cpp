@@ -79,7 +79,7 @@ struct Flim : Measurement {
     if (ready.size() > 16) ready.erase(ready.begin());
     frameReady(averaging);
     averaging = fresh(), frames_in_average = 0;
-    if (finish_after > 0 && frames_acquired >= finish_after) stop();
+    if (finish_after > 0 && frames_acquired >= finish_after) stopped_at = t, stop();
   }
   void frameReady(const Frame& f) {
     if (!callback) return;

@@ -75,9 +75,9 @@ public class ChannelTests {
       var cfd = new ConstantFractionDiscriminator(tagger, new[] { 1 }, 6 * Us);
       var single = new SyntheticSingleTag(tagger);
       var trigger = new TriggerOnCountrate(tagger, 2, 5e4, 1e3, Ms);  // 2 ticks at 1e5 /s
-      var lost = new OverflowInjector(tagger, 20 * Ms, Ms);
       var middle = new Histogram(tagger, cfd.getChannels()[0], 1, Us, 10);
       var rate = new Countrate(tagger, new[] { single.getChannel(), trigger.getChannelAbove(), trigger.getChannelBelow(), 1 });
+      var lost = new OverflowInjector(tagger, 20 * Ms, Ms);  // made after the rate, it still acts first
       rate.startFor(40 * Ms);
       tagger.setTestSignal(2, true);
       single.trigger();
