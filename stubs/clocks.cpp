@@ -40,10 +40,11 @@ struct FrequencyStability : Measurement {
 
 struct FrequencyStabilityData : Object {
   std::vector<double> tau, adev, mdev, hdev, tdev, stdd, trace_index, trace_phase, trace_frequency;
-  double tau0 = 0;
+  double tau0 = 0, frequency = 0;  // tau0: s between samples, `average` periods of the signal
   explicit FrequencyStabilityData(const FrequencyStability& m) {
     std::vector<double> x = m.samples.phase();
     tau0 = m.samples.tau0();
+    frequency = tau0 > 0 ? m.average / tau0 : 0;
     long N = (long)x.size();
     for (uint64_t step : m.steps) {
       long n = (long)step;
@@ -65,7 +66,7 @@ struct FrequencyStabilityData : Object {
       tau_push(tau, ok && na > 0 ? std::sqrt(a / (2 * tau * tau * na)) : NAN, mdev_v, ok && nh > 0 ? std::sqrt(h / (6 * tau * tau * nh)) : NAN,
                ok && ns > 1 ? std::sqrt(std::max(0.0, (s2 - s * s / ns) / (ns - 1))) : NAN);
     }
-    size_t from = x.size() > m.trace_len ? x.size() - m.trace_len : 0;
+    size_t from = x.size() > m.trace_len + 1 ? x.size() - m.trace_len - 1 : 0;  // the last sample has no frequency
     for (size_t k = from; k < x.size(); k++) {
       trace_index.push_back((m.samples.times[k] - m.samples.times.front()) * 1e-12);
       trace_phase.push_back(x[k]);
@@ -219,7 +220,7 @@ EXPORT void* CSharp_FrequencyStabilityData_getTraceFrequencyAbsolute__SWIG_0(voi
   return array(r);
 }
 EXPORT void* CSharp_FrequencyStabilityData_getTraceFrequencyAbsolute__SWIG_1(void* a1) {
-  return CSharp_FrequencyStabilityData_getTraceFrequencyAbsolute__SWIG_0(a1, FSD->tau0 > 0 ? 1 / FSD->tau0 : 0);
+  return CSharp_FrequencyStabilityData_getTraceFrequencyAbsolute__SWIG_0(a1, FSD->frequency);
 }
 
 EXPORT void* CSharp_new_PhaseNoise__SWIG_0(void* a1, int32_t a2, int32_t a3) {

@@ -68,11 +68,13 @@ struct ChannelGate : Object {
 
 // A software or reference clock: follows the period of the tags on its input channel against the
 // ideal one and is locked while their mean is within 1 % of it; ideal_clock_channel ticks ideally.
+// A clock_period of 0 is found from the first period of the input. A reference clock averages
+// over its time_constant (s), a software clock over averaging_periods. Errors are kept in ps.
 struct ClockState : Object {
   bool enabled = false, is_locked = false, is_synchronized = false;
   int input_channel = CHANNEL_UNUSED, ideal_clock_channel = CHANNEL_UNUSED, synchronization_channel = CHANNEL_UNUSED, event_divider = 1;
   int64_t clock_period = 0, last_ideal_clock_event = 0, synchronization_offset = 0, last_tag = -1;
-  double averaging_periods = 1000, period_error = 0, phase_error_estimation = 0, mean_period = 0;
+  double averaging_periods = 1000, period_error = 0, phase_error_estimation = 0, mean_period = 0, time_constant = 0;
   uint32_t error_counter = 0;
   void observe(std::vector<Tag>& tags);
 };

@@ -802,13 +802,16 @@ void ClockState::observe(std::vector<Tag>& tags) {
   std::vector<Tag> ticks;
   for (const Tag& t : tags) {
     if (t.type != TAG_TIME) continue;
-    if (t.channel == synchronization_channel) is_synchronized = true, last_ideal_clock_event = t.time + synchronization_offset;
+    // The sync tag marks the current edge: the next input tag, which adds a period, falls on it.
+    if (t.channel == synchronization_channel) is_synchronized = true, last_ideal_clock_event = t.time + synchronization_offset - clock_period * event_divider;
     if (t.channel != input_channel) continue;
     if (last_tag < 0) {
       last_tag = last_ideal_clock_event = t.time;
       continue;
     }
     double p = double(t.time - last_tag) / event_divider;
+    if (clock_period == 0) clock_period = std::llround(p);
+    if (time_constant > 0) averaging_periods = std::max(1.0, time_constant * 1e12 / clock_period);
     mean_period = mean_period == 0 ? p : mean_period + (p - mean_period) / averaging_periods;
     if (std::abs(p - clock_period) > clock_period / 10.0) error_counter++;
     last_ideal_clock_event += clock_period * event_divider;
@@ -829,13 +832,14 @@ static void start_clock(void* a1, ClockState& c, bool wait) {
   });
   if (!locked) tt_error(TT_RUNTIME_ERROR, "the clock did not lock to its input");
 }
-static bool clock_args(Tagger* t, int channel, double frequency, double averaging) {
+static bool clock_args(Tagger* t, int channel, double frequency, bool averaging_ok) {
   if (!t) return false;
   if (!t->valid_channel(channel)) return tt_error(TT_ARGUMENT_ERROR, "channel " + std::to_string(channel) + " is not a valid channel"), false;
-  if (frequency <= 0 || averaging < 1) return tt_error(TT_ARGUMENT_ERROR, "the frequency must be positive and at least one period averaged"), false;
+  if (frequency <= 0 || !averaging_ok) return tt_error(TT_ARGUMENT_ERROR, "the frequency must be positive, the averaging at least one period or a positive time constant"), false;
   return true;
 }
-// A clock newly enabled on channel; it keeps the ideal clock channel that the old one had.
+// A clock newly enabled on channel; it keeps the ideal clock channel that the old one had. An
+// infinite frequency gives a clock period of 0: the input's own is found.
 static ClockState new_clock(Tagger* t, const ClockState& old, int channel, double frequency, double averaging) {
   ClockState c;
   c.enabled = true, c.input_channel = channel, c.clock_period = (int64_t)std::llround(1e12 / frequency), c.averaging_periods = averaging;
@@ -846,14 +850,14 @@ EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(void* a1, int32_t
   Tagger* t = as_tagger(a1);
   {
     std::lock_guard<std::recursive_mutex> l(t->mutex);
-    if (!clock_args(t, a2, a3, a4)) return;
+    if (!clock_args(t, a2, a3, a4 >= 1)) return;
     t->software_clock = new_clock(t, t->software_clock, a2, a3, a4);
   }
   start_clock(a1, t->software_clock, a5 != 0);
 }
 EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_1(void* a1, int32_t a2, double a3, double a4) { CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(a1, a2, a3, a4, 1); }
-EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_2(void* a1, int32_t a2, double a3) { CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(a1, a2, a3, 1000, 1); }
-EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_3(void* a1, int32_t a2) { CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(a1, a2, 10e6, 1000, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_2(void* a1, int32_t a2, double a3) { CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(a1, a2, a3, 5, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_3(void* a1, int32_t a2) { CSharp_TimeTaggerSwigImpl_setSoftwareClock__SWIG_0(a1, a2, INFINITY, 5, 1); }
 EXPORT void CSharp_TimeTaggerSwigImpl_disableSoftwareClock(void* a1) { LOCK; TG->software_clock.enabled = false, TG->software_clock.is_locked = false; }
 EXPORT void* CSharp_TimeTaggerSwigImpl_getSoftwareClockState(void* a1) { LOCK; return new ClockState(TG->software_clock); }
 
@@ -861,9 +865,10 @@ EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(void* a1, int32_
   Tagger* t = as_tagger(a1);
   {
     std::lock_guard<std::recursive_mutex> l(t->mutex);
-    if (!clock_args(t, a2, a3, a4)) return;
+    if (!clock_args(t, a2, a3, a4 > 0)) return;
     if (!valid(t, {a5})) return;
-    ClockState c = new_clock(t, t->reference_clock, a2, a3, a4);
+    ClockState c = new_clock(t, t->reference_clock, a2, a3, 1);
+    c.time_constant = a4;
     c.synchronization_channel = a5, c.synchronization_offset = a6, c.event_divider = (int)t->channel(a2).divider;
     t->reference_clock = c;
   }
@@ -872,8 +877,8 @@ EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(void* a1, int32_
 EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_1(void* a1, int32_t a2, double a3, double a4, int32_t a5, int64_t a6) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, a3, a4, a5, a6, 1); }
 EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_2(void* a1, int32_t a2, double a3, double a4, int32_t a5) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, a3, a4, a5, 0, 1); }
 EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_3(void* a1, int32_t a2, double a3, double a4) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, a3, a4, CHANNEL_UNUSED, 0, 1); }
-EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_4(void* a1, int32_t a2, double a3) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, a3, 1000, CHANNEL_UNUSED, 0, 1); }
-EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_5(void* a1, int32_t a2) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, 10e6, 1000, CHANNEL_UNUSED, 0, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_4(void* a1, int32_t a2, double a3) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, a3, 0.5, CHANNEL_UNUSED, 0, 1); }
+EXPORT void CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_5(void* a1, int32_t a2) { CSharp_TimeTaggerSwigImpl_setReferenceClock__SWIG_0(a1, a2, INFINITY, 0.5, CHANNEL_UNUSED, 0, 1); }
 EXPORT void CSharp_TimeTaggerSwigImpl_disableReferenceClock(void* a1) { LOCK; TG->reference_clock.enabled = false, TG->reference_clock.is_locked = false; }
 EXPORT void* CSharp_TimeTaggerSwigImpl_getReferenceClockState(void* a1) { LOCK; return new ClockState(TG->reference_clock); }
 
@@ -890,8 +895,13 @@ BOTH(error_counter, uint32_t, uint32_t)
 BOTH(ideal_clock_channel, int, int32_t)
 BOTH(is_locked, bool, int)
 BOTH(last_ideal_clock_event, int64_t, int64_t)
-BOTH(period_error, double, double)
-BOTH(phase_error_estimation, double, double)
+CLOCK_FIELD(ReferenceClockState, period_error, double, double)
+CLOCK_FIELD(ReferenceClockState, phase_error_estimation, double, double)
+// The software clock's state gives its errors in s.
+#define CLOCK_SECONDS(F)                                                                                         \
+  EXPORT double CSharp_SoftwareClockState_##F##_get(void* a1) { return static_cast<ClockState*>(a1)->F * 1e-12; } \
+  EXPORT void CSharp_SoftwareClockState_##F##_set(void* a1, double a2) { static_cast<ClockState*>(a1)->F = a2 * 1e12; }
+CLOCK_SECONDS(period_error) CLOCK_SECONDS(phase_error_estimation)
 CLOCK_FIELD(SoftwareClockState, input_channel, int, int32_t)
 CLOCK_FIELD(ReferenceClockState, is_synchronized, bool, int)
 CLOCK_FIELD(ReferenceClockState, synchronization_channel, int, int32_t)

@@ -113,18 +113,21 @@ public class MeasurementTests {
   public void ClockAnalysis() {
     using (TimeTagger tagger = TT.createTimeTagger()) {
       tagger.setTestSignal(new[] { 1, 2 }, true);
-      tagger.setSoftwareClock(1, 1e5);  // waits until it locks to the 100 kHz test signal
+      tagger.setSoftwareClock(1);  // finds the 100 kHz of the test signal and waits until it locks
       SoftwareClockState clock = tagger.getSoftwareClockState();
       Assert.True(clock.is_locked);
       Assert.Equal(10 * Us, clock.clock_period);
+      tagger.setReferenceClock(2, 1e5, 0.5, 1, 1000, true);  // synchronized by channel 1, 1 ns before 2
+      Assert.Equal(0, tagger.getReferenceClockState().phase_error_estimation);
       var ideal = new Histogram(tagger, clock.ideal_clock_channel, 1, 1000, 2);
-      var stability = new FrequencyStability(tagger, 1, new ulong[] { 1, 10 }, 1, 100);
+      var stability = new FrequencyStability(tagger, 1, new ulong[] { 1, 10 }, 2, 100);  // a sample every 2 periods
       var noise = new PhaseNoise(tagger, 1);
       var pps = new PulsePerSecondMonitor(tagger, 1, new[] { 2 }, "", 10 * Us);  // channel 2 comes 1 ns after 1
       foreach (IteratorBase m in new IteratorBase[] { ideal, stability, noise, pps }) Run(m, 10 * Ms);
       Assert.Equal(1000, ideal.getData()[0]);  // the ideal ticks fall on the steady test signal
       FrequencyStabilityData data = stability.getDataObject();
-      Assert.Equal(new[] { 1e-5, 1e-4 }, data.getTau().Select(t => Math.Round(t, 12)));
+      Assert.Equal(new[] { 2e-5, 2e-4 }, data.getTau().Select(t => Math.Round(t, 12)));
+      Assert.Equal(100, data.getTracePhase().Length);
       Assert.All(data.getADEV(), d => Assert.Equal(0, d, 12));
       Assert.All(data.getTraceFrequencyAbsolute(), f => Assert.Equal(1e5, f, 3));
       PhaseNoiseData phase = noise.getDataObject();
