@@ -127,6 +127,7 @@ struct Channel {
   int input_mux = 0, hysteresis = 0;
   bool impedance_high = false;
   int registrations = 0;
+  int64_t delay() const { return input_delay + delay_software + delay_hardware; }  // all that shifts its tags
 };
 
 struct Tagger : Object {

@@ -283,7 +283,7 @@ void Tagger::generate(int64_t t0, int64_t t1, std::vector<Tag>& out) {
     const Channel& c = kv.second;
     if (!c.test_signal) continue;
     // A falling edge comes half a period after the rising one; each channel has its own phase.
-    int64_t offset = (kv.first < 0 ? period / 2 : 0) + std::abs(kv.first) * 1000 + c.input_delay + c.delay_software + c.delay_hardware;
+    int64_t offset = (kv.first < 0 ? period / 2 : 0) + std::abs(kv.first) * 1000 + c.delay();
     int64_t step = c.divider;
     int64_t dead = (c.deadtime + period * step - 1) / (period * step);
     step *= std::max<int64_t>(1, dead);

@@ -519,7 +519,7 @@ struct VirtualTagger : Tagger {
     // A negative delay moves a tag up to `ahead` earlier: the file is read that far ahead, and the
     // tags before `ready` are handed out, as no later tag of the file comes before them.
     int64_t ahead = 0;
-    for (auto& kv : ch) ahead = std::max(ahead, -delay(kv.second));
+    for (auto& kv : ch) ahead = std::max(ahead, -kv.second.delay());
     for (size_t n = 0; pending_valid && (limit == inf || pending.time + shift < limit + ahead) && n < (1u << 20); n++) {
       pending.time += shift;
       take(pending);
@@ -539,7 +539,6 @@ struct VirtualTagger : Tagger {
     if (done) held.clear(), finish(end_time == inf ? time : end_time);
     fence_done = fence;
   }
-  static int64_t delay(const Channel& c) { return c.input_delay + c.delay_software + c.delay_hardware; }
   // The channel settings act on a replayed tag as on a live one: event divider, dead time, delays.
   void take(Tag t) {
     if (t.type == TAG_TIME && ch.count(t.channel)) {
@@ -548,7 +547,7 @@ struct VirtualTagger : Tagger {
       auto k = kept.find(t.channel);
       if (k != kept.end() && t.time - k->second < c.deadtime) return;
       kept[t.channel] = t.time;
-      t.time += delay(c);
+      t.time += c.delay();
     }
     held.push_back(t);
   }
