@@ -500,11 +500,12 @@ struct NetworkTagger : Tagger {
     }
     fence_done = fence;
   }
-  // Brings the settings together: what the server reports wins over nothing, what the caller set
+  // Brings the settings together: what the server changed wins over nothing, what the caller set
   // here or on the server's view is sent to a Control server and taken back from a Listen one.
   void sync_settings(Connection* c) {
     for (auto& u : c->updates)
       for (auto& kv : u) {
+        if (c->known[kv.first] == kv.second) continue;  // unchanged on the server: the caller's setting stays
         c->known[kv.first] = kv.second;
         In a{kv.second}, b{kv.second};
         unpack(a, c->ch[kv.first]);

@@ -25,6 +25,12 @@ public class NetworkTests {
         Run(rate, 10 * Ms);
         Assert.Equal(new long[] { 2000, 2000 }, rate.getCountsTotal());
         Assert.True(served.getTestSignal(2));
+        for (uint k = 2; k < 6; k++) {  // the server's report of one change keeps the next one
+          tagger.setEventDivider(2, k);
+          Assert.True(SpinWait.SpinUntil(() => served.getEventDivider(2) == k, 2000));
+          tagger.setInputDelay(4, 1000 + k);
+          Assert.True(SpinWait.SpinUntil(() => served.getInputDelay(4) == 1000 + k, 2000));
+        }
       }
     }
   }
