@@ -802,11 +802,12 @@ void ClockState::observe(std::vector<Tag>& tags) {
   std::vector<Tag> ticks;
   for (const Tag& t : tags) {
     if (t.type != TAG_TIME) continue;
-    // The sync tag marks the current edge: the next input tag, which adds a period, falls on it.
-    if (t.channel == synchronization_channel) is_synchronized = true, last_ideal_clock_event = t.time + synchronization_offset - clock_period * event_divider;
+    // The sync tag plus its offset is a tick of the synchronized grid.
+    if (t.channel == synchronization_channel) is_synchronized = true, last_ideal_clock_event = t.time + synchronization_offset;
     if (t.channel != input_channel) continue;
     if (last_tag < 0) {
-      last_tag = last_ideal_clock_event = t.time;
+      last_tag = t.time;
+      if (!is_synchronized) last_ideal_clock_event = t.time;
       continue;
     }
     double p = double(t.time - last_tag) / event_divider;
@@ -815,6 +816,8 @@ void ClockState::observe(std::vector<Tag>& tags) {
     mean_period = mean_period == 0 ? p : mean_period + (p - mean_period) / averaging_periods;
     if (std::abs(p - clock_period) > clock_period / 10.0) error_counter++;
     last_ideal_clock_event += clock_period * event_divider;
+    // A synchronized clock compares the tag with the nearest tick of its grid, before or after the sync.
+    if (is_synchronized) last_ideal_clock_event += clock_period * event_divider * std::llround(double(t.time - last_ideal_clock_event) / (clock_period * event_divider));
     period_error = mean_period - clock_period;
     phase_error_estimation = double(t.time - last_ideal_clock_event);
     is_locked = std::abs(period_error) < clock_period / 100.0;

@@ -119,6 +119,8 @@ public class MeasurementTests {
       Assert.Equal(10 * Us, clock.clock_period);
       tagger.setReferenceClock(2, 1e5, 0.5, 1, 1000, true);  // synchronized by channel 1, 1 ns before 2
       Assert.Equal(0, tagger.getReferenceClockState().phase_error_estimation);
+      tagger.setReferenceClock(1, 1e5, 0.5, 2, 0, true);  // synchronized by channel 2, 1 ns after 1
+      Assert.Equal(-1000, tagger.getReferenceClockState().phase_error_estimation);
       var ideal = new Histogram(tagger, clock.ideal_clock_channel, 1, 1000, 2);
       var stability = new FrequencyStability(tagger, 1, new ulong[] { 1, 10 }, 2, 100);  // a sample every 2 periods
       var noise = new PhaseNoise(tagger, 1);
