@@ -4,8 +4,8 @@
 // model and the exposed channels with their settings), then sends every block of tags on the
 // exposed channels (BLOCK) and the settings of a channel or the test-signal divider whenever they
 // change (CHANNELS: the divider, then the channels). A client of a Control server sends the
-// settings it changes (CHANNELS, divider 0 when it is unchanged); a Listen server ignores them, and
-// the network tagger takes the server's settings back.
+// settings it changes (CHANNELS, divider 0 when it is unchanged), and the server reports its settings
+// back; a Listen server ignores them, and the network tagger takes the server's settings back.
 // Addresses are "host" or "host:port"; the port defaults to TIMETAGGER_SERVER_PORT (41101). The
 // address tried when none is given, and the list scanTimeTaggerServers tries, come from the
 // setting TIMETAGGER_SERVER_ADDRESSES (comma separated, default "localhost").
@@ -219,6 +219,9 @@ struct Server {
           unpack(in, value);
           if (exposed.count(ch)) tagger->ch[ch] = value;
         }
+        std::lock_guard<std::mutex> l2(m);  // reported back, so that the client knows it was taken
+        c->queue.push_back(Out{channels_payload(c->sent = settings(), c->divider = tagger->test_signal_divider)}.frame(CHANNELS));
+        cv.notify_all();
       }
       std::lock_guard<std::mutex> l(m);
       c->closed = true;
@@ -366,7 +369,8 @@ struct Connection : Tagger {
   std::string address;
   int fd = -1, mode = 0, offset = 0;
   int64_t shift = 0;  // server time + shift = client time
-  std::map<int, std::string> known;  // the server's settings as last heard
+  std::map<int, std::string> known;  // the server's settings as last heard or sent
+  std::map<int, std::string> pending;  // those sent and not yet reported back: older reports are passed over
   int32_t known_divider = 0, heard_divider = 0;  // its test-signal divider: as last heard, and newly heard
   std::mutex m;
   std::deque<Tag> incoming;
@@ -505,6 +509,10 @@ struct NetworkTagger : Tagger {
   void sync_settings(Connection* c) {
     for (auto& u : c->updates)
       for (auto& kv : u) {
+        if (c->pending.count(kv.first)) {
+          if (c->pending[kv.first] == kv.second) c->pending.erase(kv.first);
+          continue;
+        }
         if (c->known[kv.first] == kv.second) continue;  // unchanged on the server: the caller's setting stays
         c->known[kv.first] = kv.second;
         In a{kv.second}, b{kv.second};
@@ -532,7 +540,7 @@ struct NetworkTagger : Tagger {
       std::string set = pack(mine) != kv.second ? pack(mine) : pack(view) != kv.second ? pack(view) : kv.second;
       if (set == kv.second) continue;
       if (c->mode == CONTROL || c->mode == SYNC_CONTROL) {
-        changed[kv.first] = kv.second = set;
+        changed[kv.first] = kv.second = c->pending[kv.first] = set;
       } else {
         tt_log(LOG_WARNING, "the server at " + c->address + " only lets clients listen: channel settings stay as served");
         set = kv.second;
