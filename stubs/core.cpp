@@ -815,9 +815,10 @@ void ClockState::observe(std::vector<Tag>& tags) {
     if (time_constant > 0) averaging_periods = std::max(1.0, time_constant * 1e12 / clock_period);
     mean_period = mean_period == 0 ? p : mean_period + (p - mean_period) / averaging_periods;
     if (std::abs(p - clock_period) > clock_period / 10.0) error_counter++;
-    last_ideal_clock_event += clock_period * event_divider;
-    // A synchronized clock compares the tag with the nearest tick of its grid, before or after the sync.
-    if (is_synchronized) last_ideal_clock_event += clock_period * event_divider * std::llround(double(t.time - last_ideal_clock_event) / (clock_period * event_divider));
+    // A synchronized clock compares the tag with the nearest tick of its grid, before or after the
+    // sync; a free one with the tick a period after the last.
+    int64_t period = clock_period * event_divider;
+    last_ideal_clock_event += is_synchronized ? period * std::llround(double(t.time - last_ideal_clock_event) / period) : period;
     period_error = mean_period - clock_period;
     phase_error_estimation = double(t.time - last_ideal_clock_event);
     is_locked = std::abs(period_error) < clock_period / 100.0;

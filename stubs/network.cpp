@@ -176,14 +176,18 @@ struct Server {
     for (int c : exposed) s[c] = pack(tagger->ch[c]);
     return s;
   }
+  // The CHANNELS frame of these settings for a client, recorded as the last it was sent.
+  std::string report(Client* c, const std::map<int, std::string>& now, int32_t divider) {
+    c->sent = now, c->divider = divider;
+    return Out{channels_payload(now, divider)}.frame(CHANNELS);
+  }
   void serve(Client* c) {
     std::string hello;
     {
       std::lock_guard<std::recursive_mutex> l(tagger->mutex);
-      c->sent = settings();
       Out o;
       o.put((int32_t)mode).put(tagger->time).str(tagger->serial).str(tagger->model);
-      hello = o.frame(HELLO) + Out{channels_payload(c->sent, c->divider = tagger->test_signal_divider)}.frame(CHANNELS);
+      hello = o.frame(HELLO) + report(c, settings(), tagger->test_signal_divider);
       std::lock_guard<std::mutex> l2(m);
       c->queue.push_back(hello);
       clients.push_back(c);
@@ -220,7 +224,7 @@ struct Server {
           if (exposed.count(ch)) tagger->ch[ch] = value;
         }
         std::lock_guard<std::mutex> l2(m);  // reported back, so that the client knows it was taken
-        c->queue.push_back(Out{channels_payload(c->sent = settings(), c->divider = tagger->test_signal_divider)}.frame(CHANNELS));
+        c->queue.push_back(report(c, settings(), tagger->test_signal_divider));
         cv.notify_all();
       }
       std::lock_guard<std::mutex> l(m);
@@ -239,7 +243,7 @@ struct Server {
     bool sync = mode == SYNC_LISTEN || mode == SYNC_CONTROL;
     for (Client* c : clients) {
       if (c->closed) continue;
-      if (now != c->sent || divider != c->divider) c->queue.push_back(Out{channels_payload(now, divider)}.frame(CHANNELS)), c->sent = now, c->divider = divider;
+      if (now != c->sent || divider != c->divider) c->queue.push_back(report(c, now, divider));
       // A synchronous server waits for its clients; else a client that falls behind loses data.
       if (sync) cv.wait(l, [&] { return quit || c->closed || c->queue.size() < 64; });
       if (!sync && c->queue.size() >= 1024) {
