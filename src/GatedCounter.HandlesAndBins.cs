@@ -32,14 +32,12 @@ public partial class GatedCounter : IteratorBase {
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
     // The array is sized from dimension 0 before copying; an empty result yields a zero-length
     // array.
-    long[] arrData = new long[(long)arr.getSize(0)];
+    long[] arrData = new long[arr.getSize(0)];
     unsafe {
       // Pinning keeps the GC from moving the array while native code writes through the raw
       // pointer.
       fixed (long* destPin = arrData) {
-              void* arrPtr= destPin;
-              IntPtr destPtr = new IntPtr(arrPtr);
-              arr.get(destPtr);
+        arr.get(new IntPtr(destPin));
       }
     }
     // Freed explicitly and not left to the finalizer, so native memory is returned at once.
@@ -50,12 +48,10 @@ public partial class GatedCounter : IteratorBase {
   public long[] getBinWidths() {
     LongLongArray1 arr = new LongLongArray1(TTPINVOKE.GatedCounter_getBinWidths(swigCPtr), true);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    long[] arrData = new long[(long)arr.getSize(0)];
+    long[] arrData = new long[arr.getSize(0)];
     unsafe {
       fixed (long* destPin = arrData) {
-              void* arrPtr= destPin;
-              IntPtr destPtr = new IntPtr(arrPtr);
-              arr.get(destPtr);
+        arr.get(new IntPtr(destPin));
       }
     }
     arr.Dispose();

@@ -79,12 +79,10 @@ public partial class TimeDifferencesND : IteratorBase {
     // copy is then disposed.
     LongLongArray1 cppArray = new LongLongArray1(TTPINVOKE.TimeDifferencesND_getIndex(swigCPtr), true);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    System.IntPtr ptr;
     long[] csArray = new long[cppArray.getSize(0)];
     unsafe {
-      fixed (long* ptr2 = (long[])csArray) {
-        ptr = new System.IntPtr(ptr2);
-        cppArray.get(ptr);
+      fixed (long* ptr = csArray) {
+        cppArray.get(new System.IntPtr(ptr));
       }
     }
     cppArray.Dispose();
@@ -97,12 +95,10 @@ public partial class TimeDifferencesND : IteratorBase {
   public int[] getHistogramIndex() {
     IntArray1 cppArray = new IntArray1(TTPINVOKE.TimeDifferencesND_getHistogramIndex(swigCPtr), true);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    System.IntPtr ptr;
     int[] csArray = new int[cppArray.getSize(0)];
     unsafe {
-      fixed (int* ptr2 = (int[])csArray) {
-        ptr = new System.IntPtr(ptr2);
-        cppArray.get(ptr);
+      fixed (int* ptr = csArray) {
+        cppArray.get(new System.IntPtr(ptr));
       }
     }
     cppArray.Dispose();
@@ -115,12 +111,10 @@ public partial class TimeDifferencesND : IteratorBase {
   public ulong[] getRollovers() {
     ULongLongArray1 cppArray = new ULongLongArray1(TTPINVOKE.TimeDifferencesND_getRollovers(swigCPtr), true);
     if (TTPINVOKE.SWIGPendingException.Pending) throw TTPINVOKE.SWIGPendingException.Retrieve();
-    System.IntPtr ptr;
     ulong[] csArray = new ulong[cppArray.getSize(0)];
     unsafe {
-      fixed (ulong* ptr2 = (ulong[])csArray) {
-        ptr = new System.IntPtr(ptr2);
-        cppArray.get(ptr);
+      fixed (ulong* ptr = csArray) {
+        cppArray.get(new System.IntPtr(ptr));
       }
     }
     cppArray.Dispose();

@@ -1,4 +1,3 @@
-using ElriVik.TimeTagger;
 using System;
 using System.Runtime.InteropServices;
 
